@@ -4,6 +4,7 @@ using System.IO.Ports;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using Cursor = System.Windows.Forms.Cursor;
 using System.Drawing.Printing;
 using System.Threading;
 using System.Linq;

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using Expom_utility_2014;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Expom.Tests
+{
+    /// <summary>
+    /// Runs every test body on one UI thread, in a fresh working folder (settings.dat lives in
+    /// the working folder), and answers the program's modal dialogs from a timer.
+    /// </summary>
+    static class Ui
+    {
+        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+        public static readonly List<string> Messages = new List<string>();
+        static System.Windows.Forms.Timer timer;
+
+        static Ui()
+        {
+            Thread thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            ManualResetEventSlim done = new ManualResetEventSlim();
+            work.Add(() =>
+            {
+                Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "expom-" + Guid.NewGuid())).FullName;
+                answers.Clear();
+                Messages.Clear();
+                timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) => AnswerDialogs();
+                timer.Start();
+                try { body(); }
+                catch (Exception ex) { error = ex; }
+                finally
+                {
+                    timer.Dispose();
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                    done.Set();
+                }
+            });
+            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish");
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static void AnswerDialogs()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (f.GetType().Name == "MessageBoxForm" && !(f.Tag is string))
+                    Messages.Add((string)(f.Tag = Field<string>(f, "msgbox_text")));
+                if (answers.Count > 0 && f.Visible && answers.Peek()(f))
+                {
+                    answers.Dequeue();
+                    return;
+                }
+            }
+        }
+
+        /// <summary>Queues an answer for the next dialog that takes it: act returns false to pass.</summary>
+        public static void Answer(Func<Form, bool> act) { answers.Enqueue(act); }
+
+        /// <summary>Types path into the next file dialog titled title and presses Open or Save.</summary>
+        public static void AnswerFile(string title, string path)
+        {
+            Answer(f =>
+            {
+                if (f.Text != title) return false;
+                Control name = All(f).First(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                Button ok = All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
+                f.BeginInvoke((Action)(() => { name.Text = path; ok.PerformClick(); }));
+                return true;
+            });
+        }
+
+        /// <summary>Presses the button labelled text on the next dialog that has one.</summary>
+        public static void AnswerButton(string text)
+        {
+            Answer(f =>
+            {
+                Button b = All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text);
+                if (b == null) return false;
+                f.BeginInvoke((Action)(() => b.PerformClick()));
+                return true;
+            });
+        }
+
+        public static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child)) yield return d;
+            }
+        }
+
+        public static T Field<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(o);
+            }
+            throw new MissingFieldException(o.GetType().Name, name);
+        }
+
+        /// <summary>Pumps messages until done is true or the time runs out.</summary>
+        public static void WaitFor(Func<bool> done, int seconds = 20)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done())
+            {
+                if (DateTime.Now > end) throw new TimeoutException("waited in vain");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Starts the main window as Program.Main does and shows it.</summary>
+        public static MainWindowForm Start()
+        {
+            MainWindowForm main = new MainWindowForm();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        public static void Click(Form form, string strip, string item)
+        {
+            Field<ToolStrip>(form, strip).Items[item].PerformClick();
+        }
+    }
+}
