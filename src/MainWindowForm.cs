@@ -2250,6 +2250,9 @@ namespace Expom_utility_2014
             this.FormatInfoLabel.Name = "FormatInfoLabel";
             this.FormatInfoLabel.Size = new System.Drawing.Size(0, 15);
             this.FormatInfoLabel.TabIndex = 46;
+            // Empty and zero-width; hidden, since under Mono the controls added after a zero-width
+            // label are stacked above the others.
+            this.FormatInfoLabel.Visible = false;
             // 
             // RawOnly
             // 
@@ -2271,6 +2274,7 @@ namespace Expom_utility_2014
             this.RawFileStatus.Name = "RawFileStatus";
             this.RawFileStatus.Size = new System.Drawing.Size(0, 15);
             this.RawFileStatus.TabIndex = 19;
+            this.RawFileStatus.Visible = false;
             // 
             // menuStrip1
             // 

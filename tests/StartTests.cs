@@ -1,7 +1,7 @@
-using System;
+using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Expom_utility_2014;
 using Xunit;
 
@@ -10,14 +10,35 @@ namespace Expom.Tests
     public class StartTests
     {
         [Fact]
-        public void Start_WritesDefaultSettingsAndShowsBandNames()
+        public void Start_WritesDefaultSettingsAndShowsEmptyPlot()
         {
             Ui.Run(() =>
             {
                 MainWindowForm main = Ui.Start();
                 Assert.True(File.Exists("settings.dat"));
-                foreach (Control c in Ui.All(main)) Console.WriteLine(c.Name + " " + c.Bounds + " " + c.Visible + " " + c.Text + " z=" + main.Controls.GetChildIndex(c));
-                Console.WriteLine(main.Width + " " + main.ClientSize);
+                Assert.Equal("FM Radio", Ui.Field<CheckBox>(main, "checkBox_ch0").Text);
+                Assert.Equal(Color.FromArgb(220, 5, 5), Ui.Field<PictureBox>(main, "bgcolor0").BackColor);
+                Assert.Equal("Mobile 800 MHz", Ui.Field<Label>(main, "label_channeltitle0").Text);
+                Assert.Empty(Ui.Field<Chart>(main, "MyPlot").Series[0].Points);
+                Assert.Equal("No data", Ui.Field<Label>(main, "MainInfoLabel").Text);
+            });
+        }
+
+        [Fact]
+        public void Start_TakesBandNamesAndColoursFromSettingsFile()
+        {
+            Ui.Run(() =>
+            {
+                ApplicationSettings settings = new ApplicationSettings();
+                settings.SaveDefaultFile();
+                settings.init_fromFile();
+                settings.channelnames[8] = "Cordless";
+                settings.channels_g[8] = 200;
+                Assert.Equal(0, settings.SaveToFile());
+
+                MainWindowForm main = Ui.Start();
+                Assert.Equal("Cordless", Ui.Field<CheckBox>(main, "checkBox_ch8").Text);
+                Assert.Equal(Color.FromArgb(157, 200, 204), Ui.Field<PictureBox>(main, "bgcolor8").BackColor);
             });
         }
     }

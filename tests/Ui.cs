@@ -40,6 +40,8 @@ namespace Expom.Tests
             work.Add(() =>
             {
                 Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "expom-" + Guid.NewGuid())).FullName;
+                // The pointer rests outside every window, so no dialog or picker finds it over itself.
+                Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
                 answers.Clear();
                 Messages.Clear();
                 timer = new System.Windows.Forms.Timer { Interval = 100 };
