@@ -504,7 +504,7 @@ namespace Expom_utility_2014
         // EXIT
         private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripButton2_Click(sender, e);
+            Close();
         }
         #endregion
 

@@ -11,9 +11,9 @@ namespace Expom.Tests
 {
     public class PlotTests
     {
-        const string OpenTitle = "Please choose a measurement file.";
+        internal const string OpenTitle = "Please choose a measurement file.";
 
-        static MainWindowForm OpenCsv(int n)
+        internal static MainWindowForm OpenCsv(int n)
         {
             MainWindowForm main = Ui.Start();
             Ui.AnswerFile(OpenTitle, Measurements.WriteCsv("m.csv", n));
@@ -25,11 +25,6 @@ namespace Expom.Tests
         static Axis X(MainWindowForm main) { return Plot(main).ChartAreas[0].AxisX; }
         static Axis Y(MainWindowForm main) { return Plot(main).ChartAreas[0].AxisY; }
 
-        static void Raise(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { e });
-        }
-
         /// <summary>The mouse X in the plot for axis value x, as the program maps it.</summary>
         static int MouseX(MainWindowForm main, double x)
         {
@@ -40,7 +35,7 @@ namespace Expom.Tests
 
         static void Move(MainWindowForm main, int x, MouseButtons button = MouseButtons.None)
         {
-            Raise(Plot(main), "OnMouseMove", new MouseEventArgs(button, 0, x, 100, 0));
+            Ui.Raise(Plot(main), "OnMouseMove", new MouseEventArgs(button, 0, x, 100, 0));
         }
 
         [Fact]
@@ -113,7 +108,7 @@ namespace Expom.Tests
                 Assert.Equal(0, X(main).ScaleView.ViewMinimum);
                 Assert.Equal(301, X(main).ScaleView.ViewMaximum);
                 int x = MouseX(main, 100);
-                Raise(Plot(main), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, x, 100, 120));
+                Ui.Raise(Plot(main), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, x, 100, 120));
                 double min = X(main).ScaleView.ViewMinimum, max = X(main).ScaleView.ViewMaximum;
                 Assert.InRange(max - min, 200, 250);
                 Assert.InRange(100, min, max);
@@ -160,19 +155,19 @@ namespace Expom.Tests
             {
                 MainWindowForm main = OpenCsv(300);
                 Chart plot = Plot(main);
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up | Keys.Shift));
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up | Keys.Shift));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up | Keys.Shift));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up | Keys.Shift));
                 // Each Shift+Up takes 10 % off each side: 0..301, 30.1..270.9, 54.18..246.82.
                 Assert.Equal(54.18, X(main).ScaleView.ViewMinimum, 6);
                 Assert.Equal(246.82, X(main).ScaleView.ViewMaximum, 6);
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Left));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Left));
                 Assert.Equal(54.18 - 192.64 / 6, X(main).ScaleView.ViewMinimum, 6);
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Right));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Right));
                 Assert.Equal(54.18, X(main).ScaleView.ViewMinimum, 6);
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Down | Keys.Shift));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Down | Keys.Shift));
                 Assert.Equal(54.18 - 19.264, X(main).ScaleView.ViewMinimum, 6);
                 double yFull = Y(main).ScaleView.ViewMaximum;
-                Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up));
+                Ui.Raise(plot, "OnPreviewKeyDown", new PreviewKeyDownEventArgs(Keys.Up));
                 Assert.Equal(yFull * 0.75, Y(main).ScaleView.ViewMaximum, 6);
             });
         }

@@ -142,6 +142,42 @@ namespace Expom.Tests
             return main;
         }
 
+        /// <summary>Raises a control's event through its protected On... method, as input does.</summary>
+        public static void Raise(Control c, string method, EventArgs e)
+        {
+            c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+        }
+
+        /// <summary>Runs script on the next dialog of type T once it shows; nested dialogs that
+        /// the script opens are answered by the answers queued after this one.</summary>
+        public static void AnswerWith<T>(Action<T> script) where T : Form
+        {
+            Answer(f =>
+            {
+                if (!(f is T)) return false;
+                f.BeginInvoke((Action)(() => script((T)f)));
+                return true;
+            });
+        }
+
+        /// <summary>Picks colour c in the next colour dialog and presses OK.</summary>
+        public static void AnswerColor(System.Drawing.Color c)
+        {
+            Answer(f =>
+            {
+                ColorDialog dialog = f.GetType().Name == "DialogForm" ? Field<CommonDialog>(f, "owner") as ColorDialog : null;
+                if (dialog == null) return false;
+                f.BeginInvoke((Action)(() =>
+                {
+                    Field<TextBox>(dialog, "redTextBox").Text = c.R.ToString();
+                    Field<TextBox>(dialog, "greenTextBox").Text = c.G.ToString();
+                    Field<TextBox>(dialog, "blueTextBox").Text = c.B.ToString();
+                    Field<Button>(dialog, "okButton").PerformClick();
+                }));
+                return true;
+            });
+        }
+
         public static void Click(Form form, string strip, string item)
         {
             Field<ToolStrip>(form, strip).Items[item].PerformClick();

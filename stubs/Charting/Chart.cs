@@ -104,15 +104,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 g.DrawString(label, xfont, Brushes.Black, Math.Max(bounds.Left, px(x) - size.Width / 2), plot.Bottom + 2);
             }
             if (!string.IsNullOrEmpty(area.AxisY.Title))
-            {
-                Font titleFont = area.AxisY.TitleFont ?? Font;
-                SizeF size = g.MeasureString(area.AxisY.Title, titleFont);
-                state = g.Save();
-                g.TranslateTransform(bounds.Left + 2, plot.Top + plot.Height / 2 + size.Width / 2);
-                g.RotateTransform(-90);
-                g.DrawString(area.AxisY.Title, titleFont, Brushes.Black, 0, 0);
-                g.Restore(state);
-            }
+                g.DrawString(area.AxisY.Title, area.AxisY.TitleFont ?? Font, Brushes.Black, bounds.Left + 2, bounds.Top + 2);
         }
     }
 
@@ -403,7 +395,18 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             using (PrintDocument document = new PrintDocument())
             {
-                document.PrintPage += (sender, e) => chart.Draw(e.Graphics, e.MarginBounds);
+                // Drawn on a bitmap of the control's size, then scaled onto the page: Mono's printing
+                // graphics misplace text drawn straight onto them.
+                document.PrintPage += (sender, e) =>
+                {
+                    using (Bitmap image = new Bitmap(Math.Max(1, chart.Width), Math.Max(1, chart.Height)))
+                    {
+                        using (Graphics g = Graphics.FromImage(image))
+                            chart.Draw(g, new Rectangle(0, 0, image.Width, image.Height));
+                        float scale = Math.Min((float)e.MarginBounds.Width / image.Width, (float)e.MarginBounds.Height / image.Height);
+                        e.Graphics.DrawImage(image, e.MarginBounds.Left, e.MarginBounds.Top, image.Width * scale, image.Height * scale);
+                    }
+                };
                 if (showPrintDialog)
                 {
                     using (PrintDialog dialog = new PrintDialog { Document = document })
