@@ -1839,6 +1839,9 @@ namespace Expom_utility_2014
 
         private void MainWindowClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below closes this window again: that second round has nothing to do.
+            if (e.CloseReason == CloseReason.ApplicationExitCall) return;
+
             // Closing is refused during a download, because the worker thread still uses the port
             // and the data.
             if (ExpoM_busy) 
@@ -2278,7 +2281,8 @@ namespace Expom_utility_2014
             // 
             // menuStrip1
             // 
-            this.menuStrip1.BackColor = System.Drawing.Color.Transparent;
+            // The form's own colour: Mono paints a transparent MenuStrip black.
+            this.menuStrip1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripMenuItem1,
             this.expomToolStripMenuItem,

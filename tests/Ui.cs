@@ -24,10 +24,16 @@ namespace Expom.Tests
         static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
         public static readonly List<string> Messages = new List<string>();
         static System.Windows.Forms.Timer timer;
+        static Exception scriptError;
 
         static Ui()
         {
-            Thread thread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            Thread thread = new Thread(() =>
+            {
+                // An exception in a handler fails the test instead of opening Mono's error dialog.
+                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+                foreach (Action a in work.GetConsumingEnumerable()) a();
+            });
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -44,6 +50,7 @@ namespace Expom.Tests
                 Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
                 answers.Clear();
                 Messages.Clear();
+                scriptError = null;
                 timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();
@@ -51,12 +58,13 @@ namespace Expom.Tests
                 catch (Exception ex) { error = ex; }
                 finally
                 {
+                    error = scriptError ?? error;
                     timer.Dispose();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                     done.Set();
                 }
             });
-            if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("the UI thread did not finish");
+            if (!done.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException("the UI thread did not finish");
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
@@ -121,16 +129,19 @@ namespace Expom.Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        /// <summary>Pumps messages until done is true or the time runs out.</summary>
+        /// <summary>Runs a message loop until done is true or the time runs out (a full loop, so
+        /// that keyboard shortcuts are processed as in the program).</summary>
         public static void WaitFor(Func<bool> done, int seconds = 20)
         {
             DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!done())
+            ApplicationContext loop = new ApplicationContext();
+            using (System.Windows.Forms.Timer poll = new System.Windows.Forms.Timer { Interval = 20 })
             {
-                if (DateTime.Now > end) throw new TimeoutException("waited in vain");
-                Application.DoEvents();
-                Thread.Sleep(20);
+                poll.Tick += (s, e) => { if (done() || DateTime.Now > end) loop.ExitThread(); };
+                poll.Start();
+                if (!done()) Application.Run(loop);
             }
+            if (!done()) throw new TimeoutException("waited in vain");
         }
 
         /// <summary>Starts the main window as Program.Main does and shows it.</summary>
@@ -155,7 +166,11 @@ namespace Expom.Tests
             Answer(f =>
             {
                 if (!(f is T)) return false;
-                f.BeginInvoke((Action)(() => script((T)f)));
+                f.BeginInvoke((Action)(() =>
+                {
+                    try { script((T)f); }
+                    catch (Exception ex) { scriptError = ex; f.Close(); }
+                }));
                 return true;
             });
         }
@@ -169,13 +184,20 @@ namespace Expom.Tests
                 if (dialog == null) return false;
                 f.BeginInvoke((Action)(() =>
                 {
-                    Field<TextBox>(dialog, "redTextBox").Text = c.R.ToString();
-                    Field<TextBox>(dialog, "greenTextBox").Text = c.G.ToString();
-                    Field<TextBox>(dialog, "blueTextBox").Text = c.B.ToString();
+                    Field<Panel>(dialog, "selectedColorPanel").BackColor = c;
                     Field<Button>(dialog, "okButton").PerformClick();
                 }));
                 return true;
             });
+        }
+
+        /// <summary>Types keys (xdotool's names) on the keyboard with the pointer over form.</summary>
+        public static void Key(Form form, string keys)
+        {
+            Cursor.Position = form.PointToScreen(new System.Drawing.Point(form.ClientSize.Width / 2, form.ClientSize.Height / 2));
+            WaitFor(() => form.ClientRectangle.Contains(form.PointToClient(Control.MousePosition)));
+            form.Activate();
+            System.Diagnostics.Process.Start("xdotool", "key " + keys).WaitForExit();
         }
 
         public static void Click(Form form, string strip, string item)
