@@ -21,7 +21,7 @@ namespace Expom.Tests
     static class Ui
     {
         static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
-        static readonly Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>();
+        static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
         public static readonly List<string> Messages = new List<string>();
         static System.Windows.Forms.Timer timer;
         static Exception scriptError;
@@ -74,16 +74,19 @@ namespace Expom.Tests
             {
                 if (f.GetType().Name == "MessageBoxForm" && !(f.Tag is string))
                     Messages.Add((string)(f.Tag = Field<string>(f, "msgbox_text")));
-                if (answers.Count > 0 && f.Visible && answers.Peek()(f))
+                if (!f.Visible) continue;
+                Func<Form, bool> taken = answers.FirstOrDefault(answer => answer(f));
+                if (taken != null)
                 {
-                    answers.Dequeue();
+                    answers.Remove(taken);
                     return;
                 }
             }
         }
 
-        /// <summary>Queues an answer for the next dialog that takes it: act returns false to pass.</summary>
-        public static void Answer(Func<Form, bool> act) { answers.Enqueue(act); }
+        /// <summary>Queues an answer for the next dialog that takes it: act returns false to pass.
+        /// The first queued answer that takes a dialog is used up.</summary>
+        public static void Answer(Func<Form, bool> act) { answers.Add(act); }
 
         /// <summary>Types path into the next file dialog titled title and presses Open or Save.</summary>
         public static void AnswerFile(string title, string path)
@@ -147,6 +150,9 @@ namespace Expom.Tests
         /// <summary>Starts the main window as Program.Main does and shows it.</summary>
         public static MainWindowForm Start()
         {
+            // Static in the program: a new start has no device and no download.
+            typeof(MainWindowForm).GetField("ExpomConnected", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, 0);
+            typeof(MainWindowForm).GetField("ExpoM_busy", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, false);
             MainWindowForm main = new MainWindowForm();
             main.Show();
             Application.DoEvents();

@@ -1,0 +1,210 @@
+using System;
+using System.IO;
+using System.IO.Ports;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Expom_utility_2014;
+using Xunit;
+
+namespace Expom.Tests
+{
+    public class DeviceTests
+    {
+        /// <summary>V/m of channel c in the stand-in's memory.txt, worked out by hand from its comment
+        /// and calibration.txt: samples 0, 1 and 2 read 1, 0.1 and 10 V/m.</summary>
+        static readonly double[] FirstSamples = { 1, 0.1, 10 };
+
+        /// <summary>Opens the connection window, connects to the stand-in, then runs then.</summary>
+        internal static void Connect(MainWindowForm main, Action<Connection_Window> then = null)
+        {
+            Ui.AnswerWith<Connection_Window>(w =>
+            {
+                Ui.Field<Button>(w, "SearchButton").PerformClick();
+                Ui.Field<ComboBox>(w, "DropdownCOM").SelectedItem = Device.Port;
+                Ui.Field<Button>(w, "CONNECTbutton").PerformClick();
+                if (then != null) then(w);
+                if (!w.IsDisposed) w.Close();
+            });
+            Ui.Click(main, "toolStrip1", "ExpoMButton");
+        }
+
+        static string Text(Control form, string label) { return Ui.Field<Control>(form, label).Text; }
+
+        internal static void Download(MainWindowForm main)
+        {
+            Connect(main, w => Ui.Field<Button>(w, "DownloadButton").PerformClick());
+            Ui.WaitFor(() => Text(main, "MainInfoLabel") == "Download complete"
+                && Ui.Field<Chart>(main, "MyPlot").Series[0].Points.Count == Ui.Field<ExpomMeasurementData>(main, "data").NofSamples);
+        }
+
+        static void Disconnect(MainWindowForm main)
+        {
+            Ui.AnswerWith<Connection_Window>(w => { Ui.Field<Button>(w, "CONNECTbutton").PerformClick(); w.Close(); });
+            Ui.Click(main, "toolStrip1", "ExpoMButton");
+        }
+
+        [Fact]
+        public void Connect_ShowsTheDeviceAndReopensConnected_DisconnectEndsIt()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    Connect(main, w =>
+                    {
+                        Assert.Contains(Device.Port, Ui.Field<ComboBox>(w, "DropdownCOM").Items.Cast<string>());
+                        Assert.Equal("Connected to ExpoM (ID = 7)", Text(w, "SerialStatusLabel"));
+                        Assert.Equal("1.4.2", Text(w, "FirmwareLabel"));
+                        Assert.Equal("85%", Text(w, "BatteryChargeText"));
+                        Assert.Same(Expom_utility_2014.Properties.Resources.bat_100.GetType(), Ui.Field<PictureBox>(w, "BatteryPictureBox").BackgroundImage.GetType());
+                        Assert.True(Ui.Field<PictureBox>(w, "BatteryPictureBox").Visible);
+                        Assert.Equal("12 samples", Text(w, "samplecounter"));
+                    });
+                    Assert.Empty(Ui.Messages);
+                    Assert.Equal("Connected to ExpoM; ID = 7", Text(main, "ConnectionStatusLabel"));
+
+                    Ui.AnswerWith<Connection_Window>(w =>
+                    {
+                        Assert.Equal("Connected to ExpoM (ID = 7)", Text(w, "SerialStatusLabel"));
+                        Assert.Equal("Disconnect", Text(w, "CONNECTbutton"));
+                        Assert.Equal("12 samples", Text(w, "samplecounter"));
+                        Ui.Field<Button>(w, "CONNECTbutton").PerformClick();
+                        Assert.Equal("no connection", Text(w, "SerialStatusLabel"));
+                        w.Close();
+                    });
+                    Ui.Click(main, "toolStrip1", "ExpoMButton");
+                    Assert.Equal("No device connected", Text(main, "ConnectionStatusLabel"));
+                }
+            });
+        }
+
+        [Fact]
+        public void Connect_WithLnaOff_AsksAndSwitchesItOn()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device("--lna off"))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Ui.AnswerButton("Yes");
+                    Connect(main);
+                    Assert.StartsWith("The LNA of this device is disabled.", Ui.Messages.Single());
+                    Disconnect(main);
+                    Connect(main);
+                    Assert.Single(Ui.Messages);
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void Connect_WithOldFirmware_SaysItMustBeUpdated()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device("--firmware 1.4.1"))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Ui.AnswerButton("OK");
+                    Connect(main, w => Assert.Equal("please update", Text(w, "FirmwareLabel")));
+                    Assert.StartsWith("The firmware of your ExpoM RF has to be updated", Ui.Messages.Single());
+                    Assert.Equal("No device connected", Text(main, "ConnectionStatusLabel"));
+                }
+            });
+        }
+
+        [Fact]
+        public void Connect_WithNothingBehindThePort_CannotFindTheDevice()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device(silent: true))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Ui.AnswerButton("OK");
+                    Connect(main, w => Assert.Equal("Expom not found", Text(w, "SerialStatusLabel")));
+                    Assert.StartsWith("Could not find the device!", Ui.Messages.Single());
+                }
+            });
+        }
+
+        [Fact]
+        public void Connect_WithoutOrWithMalformedCalibration_WarnsAndDownloadsRawValues()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText("bad-calibration.txt", "20\t3000\t2\n");
+                foreach (string calibration in new[] { "none", Path.GetFullPath("bad-calibration.txt") })
+                {
+                    using (new Device("--calibration " + calibration))
+                    {
+                        MainWindowForm main = Ui.Start();
+                        Ui.Messages.Clear();
+                        Ui.AnswerButton("OK");
+                        Download(main);
+                        Assert.Contains(calibration == "none" ? "Error getting calibration data from Device 7" : "Calibration data on Device seems to be corrupted", Ui.Messages.Single());
+                        ExpomMeasurementData data = Ui.Field<ExpomMeasurementData>(main, "data");
+                        Assert.Equal(12, data.NofSamples);
+                        Assert.Equal(2010, data.samples[0].sample_RawValues[0]);
+                        Assert.Equal(16, Ui.Field<Chart>(main, "MyPlot").Series.Count - 1);
+                        Assert.Equal(3510, Ui.Field<Chart>(main, "MyPlot").Series[15].Points[0].YValues[0]);
+                        Disconnect(main);
+                    }
+                }
+            });
+        }
+
+        [Fact]
+        public void Download_CompensatesCalibratesAndPlotsEverySample()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    Download(main);
+                    Assert.Empty(Ui.Messages);
+                    ExpomMeasurementData data = Ui.Field<ExpomMeasurementData>(main, "data");
+                    Chart plot = Ui.Field<Chart>(main, "MyPlot");
+                    Assert.Equal(12, data.NofSamples);
+                    Assert.False(data.isFromFile);
+                    for (int s = 0; s < 3; s++)
+                    {
+                        for (int c = 0; c < 16; c++)
+                            Assert.Equal(FirstSamples[s], plot.Series[c].Points[s].YValues[0], 9);
+                        Assert.Equal(FirstSamples[s] * 4, plot.Series[16].Points[s].YValues[0], 9);
+                    }
+                    measurementSample third = data.samples[3];
+                    Assert.Equal(new DateTime(2026, 12, 14, 9, 0, 30), third.dateTime);
+                    Assert.Equal(34, third.temperature, 9);
+                    Assert.Equal(2, third.MarkerFlag);
+                    Assert.Equal("4723.4570N", new string(third.GPS_Lat));
+                    Assert.Equal(" 1.20", new string(third.GPS_HDOP));
+                    Assert.Equal('1', third.GPS_Fixtype);
+                    Assert.Equal(82, third.Bat_SOC);
+                    Assert.Equal(74 + 128, data.samples[11].Bat_SOC);
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void Download_WithoutTemperatureCompensation_CalibratesTheRawValues()
+        {
+            Ui.Run(() =>
+            {
+                SaveExportTests.Settings(s => s.TempComp = false);
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    Download(main);
+                    // Sample 0 at 30 C: raw 2010 against offset 2000, 10 counts not taken off.
+                    Assert.Equal(Math.Pow(10, 10 / 20.0 / 20), Ui.Field<Chart>(main, "MyPlot").Series[0].Points[0].YValues[0], 9);
+                    Disconnect(main);
+                }
+            });
+        }
+    }
+}
