@@ -401,7 +401,7 @@ namespace Expom_utility_2014
             // The handshake lines are turned off and null bytes are kept, so the dump gets every
             // byte exactly as the device sends it.
             _serialPort.RtsEnable = false;
-            _serialPort.DiscardNull = false;
+            // DiscardNull stays false, its default: Mono's SerialPort throws on any use of it.
             _serialPort.DtrEnable = false;
 
             while (noOfBlocks > 0)

@@ -206,5 +206,140 @@ namespace Expom.Tests
                 }
             });
         }
+
+        [Fact]
+        public void Download_CancelledFromTheToolbar_StopsAfterTheBlockAndPlotsWhatCame()
+        {
+            Ui.Run(() =>
+            {
+                string[] sample = File.ReadAllLines(Path.Combine(Device.Folder, "memory.txt")).Where(l => !l.StartsWith("#")).ToArray();
+                File.WriteAllLines("big.txt", Enumerable.Repeat(sample, 3000).SelectMany(block => block));
+                using (new Device("--memory " + Path.GetFullPath("big.txt")))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Connect(main, w => Ui.Field<Button>(w, "DownloadButton").PerformClick());
+                    Assert.Equal("Cancel", Ui.Field<ToolStrip>(main, "toolStrip1").Items["ExpoMButton"].Text);
+                    Ui.WaitFor(() => Ui.Field<ExpomMeasurementData>(main, "data") != null && Ui.Field<ExpomMeasurementData>(main, "data").NofSamples > 6);
+                    Ui.AnswerButton("Yes");
+                    Ui.Click(main, "toolStrip1", "ExpoMButton");
+                    Assert.Equal("Do you want to stop the download?", Ui.Messages.Single());
+                    Ui.WaitFor(() => Text(main, "MainInfoLabel") == "Download stopped" && Ui.Field<Chart>(main, "MyPlot").Series.Count == 18);
+                    ExpomMeasurementData data = Ui.Field<ExpomMeasurementData>(main, "data");
+                    Assert.InRange(data.NofSamples, 6, 35994);
+                    Assert.Equal(0, data.NofSamples % 6);
+                    Assert.Equal(data.NofSamples, Ui.Field<Chart>(main, "MyPlot").Series[0].Points.Count);
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void DumpRaw_WritesTheBlocksUnparsed_AndAsksToConnectFirst()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    ToolStripMenuItem dump = Ui.Field<ToolStripMenuItem>(main, "DumpRAWMenuItem");
+                    Ui.AnswerButton("OK");
+                    dump.PerformClick();
+                    Assert.Equal("Please connect to ExpoM", Ui.Messages.Single());
+
+                    Connect(main);
+                    Ui.AnswerFile(null, Path.GetFullPath("dump.txt"));
+                    dump.PerformClick();
+                    byte[] bytes = File.ReadAllBytes("dump.txt");
+                    Assert.Equal(1024, bytes.Length);
+                    // Frames of 84 bytes start with 'S'; sample 1: 30 C is the byte 150, sequence 1.
+                    Assert.Equal(new byte[] { (byte)'S', 150, 1, 0 }, bytes.Take(4));
+                    Assert.Equal((byte)'S', bytes[84]);
+                    Assert.Equal((byte)'S', bytes[512 + 5 * 84]);
+                    Assert.All(bytes.Skip(504).Take(8), b => Assert.Equal(0, b));
+                    Assert.Equal("RAW Dump complete", Text(main, "MainInfoLabel"));
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void SaveWithRawExport_WritesTheRawFileBesideTheMeasurement()
+        {
+            Ui.Run(() =>
+            {
+                SaveExportTests.Settings(s => s.saveRAW = true);
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    Download(main);
+                    Ui.AnswerFile("Where should the CSV file be saved?", Path.GetFullPath("download.csv"));
+                    Ui.AnswerFile("Where should the XLSX file be saved?", Path.GetFullPath("download.xlsx"));
+                    Ui.AnswerButton("OK");
+                    Ui.Click(main, "toolStrip1", "SaveDataButton");
+                    Assert.Equal("File saved.", Ui.Messages.Last());
+                    string[] raw = File.ReadAllLines("download.csv.raw");
+                    Assert.Equal("DeviceID 7", raw[0]);
+                    Assert.Equal(14, raw.Length);
+                    // Sample 1 after temperature compensation: 2000 + 100 * channel.
+                    Assert.Equal(new[] { "2000", "2100", "2200" }, raw[2].Split('\t').Skip(2).Take(3));
+                    Assert.True(File.Exists("download.xlsx"));
+                    Assert.False(File.Exists("download.csv"));
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void Closing_WhileConnectedWithUnsavedDownload_AsksAndLeavesUsbMode()
+        {
+            Ui.Run(() =>
+            {
+                using (new Device())
+                {
+                    MainWindowForm main = Ui.Start();
+                    Download(main);
+                    SerialPort port = Ui.Field<SerialPort>(main, "_serialPort");
+                    Ui.AnswerButton("No");
+                    main.Close();
+                    Assert.StartsWith("The downloaded measurement has not been saved yet.", Ui.Messages.Single());
+                    Assert.Equal("Expom is disconnected.", Text(main, "ConnectionStatusLabel"));
+                    Assert.False(port.IsOpen);
+                }
+            });
+        }
+
+        [Fact]
+        public void CalibrationData_ReadsTheLineAndCalibrates_OrReportsWhatIsWrong()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText("short.txt", string.Join("\t", Enumerable.Repeat("20", 47)) + "\n");
+                File.WriteAllText("zero.txt", "0\t2000\t2" + string.Concat(Enumerable.Repeat("\t20\t2000\t2", 15)) + "\n");
+                File.WriteAllText("text.txt", "slope" + string.Concat(Enumerable.Repeat("\t20", 47)) + "\n");
+                foreach (var expected in new[] { Tuple.Create("", 0), Tuple.Create("none", 1), Tuple.Create("short.txt", 2), Tuple.Create("zero.txt", 2), Tuple.Create("text.txt", 2) })
+                {
+                    using (new Device(expected.Item1 == "" ? "" : "--calibration " + (expected.Item1 == "none" ? "none" : Path.GetFullPath(expected.Item1))))
+                    using (SerialPort port = new SerialPort(Device.Port, 512000) { ReadTimeout = 500 })
+                    {
+                        port.Open();
+                        CalibrationData calibration = new CalibrationData();
+                        Assert.Equal(expected.Item2, calibration.Read_Calibration_Data(port));
+                        if (expected.Item2 != 0) continue;
+
+                        int[] raw = Enumerable.Range(0, 16).Select(c => 2000 + 100 * c).ToArray();
+                        double[] values = calibration.calibrate(raw);
+                        Assert.Equal(17, values.Length);
+                        Assert.All(values.Take(16), v => Assert.Equal(1, v, 12));
+                        Assert.Equal(4, values[16], 12);
+                        Assert.Equal(0.1, calibration.calibrate(raw.Select(r => r - 400).ToArray())[5], 12);
+                        Assert.Equal(10, calibration.calibrate(raw.Select(r => r + 400).ToArray())[15], 12);
+
+                        Assert.Equal(raw.Select(r => r - 10), calibration.CompensateTemp(raw, 30));
+                        Assert.Equal(raw.Select(r => r + 10), calibration.CompensateTemp(raw, 20));
+                        Assert.Equal(raw, calibration.CompensateTemp(raw, 25.2));
+                    }
+                }
+            });
+        }
     }
 }

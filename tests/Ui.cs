@@ -88,12 +88,13 @@ namespace Expom.Tests
         /// The first queued answer that takes a dialog is used up.</summary>
         public static void Answer(Func<Form, bool> act) { answers.Add(act); }
 
-        /// <summary>Types path into the next file dialog titled title and presses Open or Save.</summary>
+        /// <summary>Types path into the next file dialog titled title (any, if null) and presses Open
+        /// or Save.</summary>
         public static void AnswerFile(string title, string path)
         {
             Answer(f =>
             {
-                if (f.Text != title) return false;
+                if (!(f.GetType().Name == "DialogForm" && Field<CommonDialog>(f, "owner") is FileDialog) || (title != null && f.Text != title)) return false;
                 Control name = All(f).First(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
                 Button ok = All(f).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save");
                 f.BeginInvoke((Action)(() => { name.Text = path; ok.PerformClick(); }));

@@ -71,14 +71,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 using (Pen pen = new Pen(s.Color))
                 using (Brush brush = new SolidBrush(s.Color))
                 {
-                    for (int k = first; k <= last; ++k)
+                    // Runs of non-empty points as one polyline each; Point series as dots.
+                    var line = new System.Collections.Generic.List<PointF>();
+                    for (int k = first; k <= last + 1; ++k)
                     {
-                        DataPoint p = s.Points[k];
-                        if (p.IsEmpty) continue;
-                        if (s.ChartType == SeriesChartType.Point)
-                            g.FillEllipse(brush, px(k + 1) - s.MarkerSize / 2f, py(p.YValues[0]) - s.MarkerSize / 2f, s.MarkerSize, s.MarkerSize);
-                        else if (k < last && !s.Points[k + 1].IsEmpty)
-                            g.DrawLine(pen, px(k + 1), py(p.YValues[0]), px(k + 2), py(s.Points[k + 1].YValues[0]));
+                        if (k <= last && !s.Points[k].IsEmpty)
+                        {
+                            PointF at = new PointF(px(k + 1), py(s.Points[k].YValues[0]));
+                            if (s.ChartType == SeriesChartType.Point)
+                                g.FillEllipse(brush, at.X - s.MarkerSize / 2f, at.Y - s.MarkerSize / 2f, s.MarkerSize, s.MarkerSize);
+                            else
+                                line.Add(at);
+                        }
+                        else
+                        {
+                            if (line.Count > 1) g.DrawLines(pen, line.ToArray());
+                            line.Clear();
+                        }
                     }
                 }
             }
@@ -297,7 +306,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public Series()
         {
-            Points = new DataPointCollection(this);
+            Points = new DataPointCollection();
             MarkerSize = 5;
         }
 
@@ -328,15 +337,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPointCollection : Collection<DataPoint>
     {
-        private readonly Series series;
-        internal DataPointCollection(Series series) { this.series = series; }
-
         /// <summary>A DateTime X is kept as its OLE Automation date, as the chart does.</summary>
         public void AddXY(object xValue, object yValue)
         {
             double x = xValue is DateTime ? ((DateTime)xValue).ToOADate() : Convert.ToDouble(xValue);
             Add(new DataPoint { XValue = x, YValues = new[] { Convert.ToDouble(yValue) } });
-            series.Changed();
         }
     }
 
