@@ -351,9 +351,8 @@ namespace Expom_utility_2014
             return dat;
         }
         /// <summary>
-        /// The raw header must begin with the word "Device", while the calibrated CSV needs
-        /// "DeviceID". The raw file written by SaveMeasurement starts with "DeviceID", which fails
-        /// this check with errorcode 1.
+        /// The raw header must begin with the word "DeviceID", as the raw file that SaveMeasurement
+        /// writes does; errorcode 1 otherwise.
         /// </summary>
         public ExpomMeasurementData LoadRawFile()
         {
@@ -375,7 +374,7 @@ namespace Expom_utility_2014
                 String[] firstLine = file[0].Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
                 try
                 {
-                    if (firstLine[0] != "Device")
+                    if (firstLine[0] != "DeviceID")
                     {
                         dat.errorcode = 1;
                         return dat;

@@ -490,6 +490,22 @@ namespace Expom_utility_2014
 
         private void calibrateRAWFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // The calibration comes from the connected meter; RawOnly is set when it could not be read.
+            if (ExpomConnected == 0 || RawOnly.Checked)
+            {
+                MessageBox.Show("Please connect to an ExpoM with valid calibration data");
+                return;
+            }
+            ExpomMeasurementData raw = new Load_Save_File().LoadRawFile();
+            if (raw.errorcode != 0)
+                MessageBox.Show("An error occured reading the file:\nerror code " + raw.errorcode.ToString());
+            if (raw.errorcode != 0 || raw.isempty)
+                return;
+            foreach (measurementSample sample in raw.samples)
+                sample.sample_CalibratedValues = calibrationData.calibrate(sample.sample_RawValues);
+            checkBox_ave.Checked = false;
+            data = raw;
+            draw_plot(sender);
         }
 
         //*****************************************
