@@ -16,7 +16,7 @@ namespace Expom_utility_2014
         public AboutForm()
         {
             InitializeComponent();
-            VersionLabel.Text = "Version " + Application.ProductVersion;
+            VersionLabel.Text = "Version " + typeof(AboutForm).Assembly.GetName().Version.ToString(3);
         }
 
         private void InitializeComponent()

@@ -304,6 +304,8 @@ namespace Expom_utility_2014
                             if (result == DialogResult.Yes)
                             {
                                 putSerialByte('L');
+                                // The device answers 'L' with its LNA state before it takes the new one.
+                                _serialPort.ReadByte();
                                 // The byte value 1, not the character '1', is sent as the argument
                                 // to the 'L' command. It matches the value getLNAstatus reads as
                                 // ON.

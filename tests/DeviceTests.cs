@@ -29,7 +29,7 @@ namespace Expom.Tests
             Ui.Click(main, "toolStrip1", "ExpoMButton");
         }
 
-        static string Text(Control form, string label) { return Ui.Field<Control>(form, label).Text; }
+        internal static string Text(Control form, string label) { return Ui.Field<Control>(form, label).Text; }
 
         internal static void Download(MainWindowForm main)
         {

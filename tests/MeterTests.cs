@@ -11,8 +11,6 @@ namespace Expom.Tests
     /// <summary>Delete data, device settings, firmware update and Calibrate RAW file.</summary>
     public class MeterTests
     {
-        static string Text(Control form, string control) { return Ui.Field<Control>(form, control).Text; }
-
         static void Disconnect(Connection_Window w) { Ui.Field<Button>(w, "CONNECTbutton").PerformClick(); }
 
         [Fact]
@@ -27,16 +25,16 @@ namespace Expom.Tests
                     {
                         Ui.AnswerWith<WarningForm>(f => Ui.All(f).OfType<Button>().Single(b => b.Text == "No").PerformClick());
                         Ui.Field<Button>(w, "DeleteButton").PerformClick();
-                        Assert.Equal("12 samples", Text(w, "samplecounter"));
+                        Assert.Equal("12 samples", DeviceTests.Text(w, "samplecounter"));
 
                         Ui.AnswerWith<WarningForm>(f => Ui.All(f).OfType<Button>().Single(b => b.Text == "Yes").PerformClick());
                         Ui.Field<Button>(w, "DeleteButton").PerformClick();
-                        Assert.Equal("0 samples", Text(w, "samplecounter"));
+                        Assert.Equal("0 samples", DeviceTests.Text(w, "samplecounter"));
                         Disconnect(w);
                     });
                     DeviceTests.Connect(main, w =>
                     {
-                        Assert.Equal("0 samples", Text(w, "samplecounter"));
+                        Assert.Equal("0 samples", DeviceTests.Text(w, "samplecounter"));
                         Disconnect(w);
                     });
                 }

@@ -145,7 +145,7 @@ namespace Expom.Tests
                 Ui.AnswerWith<AboutForm>(f => { shown = string.Join("|", Ui.All(f).Select(c => c.Text)); f.Close(); });
                 Ui.Field<ToolStripMenuItem>(main, "aboutToolStripMenuItem").PerformClick();
                 Assert.Contains("ExpoM RF Utility", shown);
-                Assert.Contains("Version " + Application.ProductVersion, shown);
+                Assert.Contains("Version 1.0.0", shown);
 
                 bool again = false;
                 Ui.AnswerWith<AboutForm>(f => { again = true; Ui.All(f).OfType<Button>().Single(b => b.Text == "OK").PerformClick(); });

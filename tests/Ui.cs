@@ -20,15 +20,19 @@ namespace Expom.Tests
     /// </summary>
     static class Ui
     {
-        static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+        static BlockingCollection<Action> work = new BlockingCollection<Action>();
         static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
         public static readonly List<string> Messages = new List<string>();
         static System.Windows.Forms.Timer timer;
         static Exception scriptError;
 
-        static Ui()
+        static Thread thread;
+
+        static Ui() { StartThread(); }
+
+        static void StartThread()
         {
-            Thread thread = new Thread(() =>
+            thread = new Thread(() =>
             {
                 // An exception in a handler fails the test instead of opening Mono's error dialog.
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
@@ -64,7 +68,14 @@ namespace Expom.Tests
                     done.Set();
                 }
             });
-            if (!done.Wait(TimeSpan.FromSeconds(90))) throw new TimeoutException("the UI thread did not finish");
+            if (!done.Wait(TimeSpan.FromSeconds(90)))
+            {
+                // A hung test keeps no other from running: the next one gets a new UI thread.
+                thread.Abort();
+                work = new BlockingCollection<Action>();
+                StartThread();
+                throw new TimeoutException("the UI thread did not finish");
+            }
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 

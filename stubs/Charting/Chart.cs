@@ -23,8 +23,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Chart()
         {
-            ChartAreas = new ChartAreaCollection(this);
-            Series = new SeriesCollection(this);
+            ChartAreas = new ChartElementCollection<ChartArea>(this);
+            Series = new ChartElementCollection<Series>(this);
             Legends = new Collection<Legend>();
             BorderSkin = new BorderSkin();
             Printing = new PrintingManager(this);
@@ -32,8 +32,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
             ResizeRedraw = true;
         }
 
-        public ChartAreaCollection ChartAreas { get; private set; }
-        public SeriesCollection Series { get; private set; }
+        public ChartElementCollection<ChartArea> ChartAreas { get; private set; }
+        public ChartElementCollection<Series> Series { get; private set; }
         public Collection<Legend> Legends { get; private set; }
         public BorderSkin BorderSkin { get; private set; }
         public PrintingManager Printing { get; private set; }
@@ -117,25 +117,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartAreaCollection : Collection<ChartArea>
+    /// <summary>A chart area or series: it repaints its chart when it changes.</summary>
+    public class ChartElement
     {
-        private readonly Chart chart;
-        internal ChartAreaCollection(Chart chart) { this.chart = chart; }
+        internal Chart Chart;
 
-        protected override void InsertItem(int index, ChartArea item)
+        internal void Changed()
         {
-            item.Chart = chart;
-            base.InsertItem(index, item);
-            chart.Invalidate();
+            if (Chart != null) Chart.Invalidate();
         }
     }
 
-    public class SeriesCollection : Collection<Series>
+    public class ChartElementCollection<T> : Collection<T> where T : ChartElement
     {
         private readonly Chart chart;
-        internal SeriesCollection(Chart chart) { this.chart = chart; }
+        internal ChartElementCollection(Chart chart) { this.chart = chart; }
 
-        protected override void InsertItem(int index, Series item)
+        protected override void InsertItem(int index, T item)
         {
             item.Chart = chart;
             base.InsertItem(index, item);
@@ -149,7 +147,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class ChartArea
+    public class ChartArea : ChartElement
     {
         public ChartArea()
         {
@@ -162,7 +160,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             BackColor = Color.White;
         }
 
-        internal Chart Chart;
         public string Name { get; set; }
         public Axis AxisX { get; private set; }
         public Axis AxisY { get; private set; }
@@ -174,11 +171,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartDashStyle BorderDashStyle { get; set; }
         public int BorderWidth { get; set; }
         public bool IsSameFontSizeForAllAxes { get; set; }
-
-        internal void Changed()
-        {
-            if (Chart != null) Chart.Invalidate();
-        }
 
         /// <summary>The inner plot rectangle: Position is in percent of bounds, InnerPlotPosition in
         /// percent of the area.</summary>
@@ -300,7 +292,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class Series
+    public class Series : ChartElement
     {
         private bool enabled = true;
 
@@ -310,7 +302,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             MarkerSize = 5;
         }
 
-        internal Chart Chart;
         public string Name { get; set; }
         public Color Color { get; set; }
         public SeriesChartType ChartType { get; set; }
@@ -327,11 +318,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             get { return enabled; }
             set { enabled = value; Changed(); }
-        }
-
-        internal void Changed()
-        {
-            if (Chart != null) Chart.Invalidate();
         }
     }
 
