@@ -57,17 +57,17 @@ namespace Expom_utility_2014
                 System.IO.StreamWriter outFile = new System.IO.StreamWriter("settings.dat");
                 for (int i = 0; i < channels_r.Length; i++)
                 {
-                    // A component of 11 is stored as 10, and this also changes the in-memory
-                    // arrays, so 11 never survives a save.
-                    if (channels_r[i] == 11)
+                    // A component of 9 (the tab that init_fromFile splits on) is stored as 10,
+                    // and this also changes the in-memory arrays, so 9 never survives a save.
+                    if (channels_r[i] == 9)
                     {
                         channels_r[i] = 10;
                     }
-                    if (channels_g[i] == 11)
+                    if (channels_g[i] == 9)
                     {
                         channels_g[i] = 10;
                     }
-                    if (channels_b[i] == 11)
+                    if (channels_b[i] == 9)
                     {
                         channels_b[i] = 10;
                     }

@@ -933,7 +933,7 @@ namespace Expom_utility_2014
             this.label35.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label35.Location = new System.Drawing.Point(51, 427);
             this.label35.Name = "label35";
-            this.label35.Size = new System.Drawing.Size(50, 15);
+            this.label35.Size = new System.Drawing.Size(50, 17);
             this.label35.TabIndex = 138;
             this.label35.Text = "Date:";
             this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -944,7 +944,7 @@ namespace Expom_utility_2014
             this.label36.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label36.Location = new System.Drawing.Point(51, 444);
             this.label36.Name = "label36";
-            this.label36.Size = new System.Drawing.Size(50, 15);
+            this.label36.Size = new System.Drawing.Size(50, 17);
             this.label36.TabIndex = 139;
             this.label36.Text = "Time:";
             this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -955,7 +955,7 @@ namespace Expom_utility_2014
             this.TimeLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.TimeLabel.Location = new System.Drawing.Point(97, 444);
             this.TimeLabel.Name = "TimeLabel";
-            this.TimeLabel.Size = new System.Drawing.Size(150, 15);
+            this.TimeLabel.Size = new System.Drawing.Size(150, 17);
             this.TimeLabel.TabIndex = 141;
             this.TimeLabel.Text = "n.a.";
             this.TimeLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -966,7 +966,7 @@ namespace Expom_utility_2014
             this.DateLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.DateLabel.Location = new System.Drawing.Point(97, 427);
             this.DateLabel.Name = "DateLabel";
-            this.DateLabel.Size = new System.Drawing.Size(150, 15);
+            this.DateLabel.Size = new System.Drawing.Size(150, 17);
             this.DateLabel.TabIndex = 140;
             this.DateLabel.Text = "n.a.";
             this.DateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1124,7 +1124,7 @@ namespace Expom_utility_2014
             this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label1.Location = new System.Drawing.Point(192, 427);
             this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(41, 15);
+            this.label1.Size = new System.Drawing.Size(41, 17);
             this.label1.TabIndex = 144;
             this.label1.Text = "GPS:";
             this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;

@@ -832,9 +832,8 @@ namespace Expom_utility_2014
                 else
                 {
                     sampleNr++;
-                    // The last sample is never tested: the search gives up when the index reaches
-                    // NofSamples - 1, and an empty recording never enters the loop at all.
-                    if (sampleNr == (dat.NofSamples - 1))
+                    // Every sample, the last one included, has been tested without a match.
+                    if (sampleNr == dat.NofSamples)
                         return -1;
                 }
 

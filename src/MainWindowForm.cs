@@ -297,7 +297,7 @@ namespace Expom_utility_2014
                     // If a decoded field is out of the checked ranges, or the year is before 2010,
                     // the timestamp is set to 1 Jan 2000. This stops one corrupt sample from
                     // aborting the whole download with a DateTime constructor exception.
-                    if ((year < 2010) || (month > 12) || (month <= 0) || (temp <= 0 || temp > 31) || (hours > 24) || (minutes > 59) || (secs > 59))
+                    if ((year < 2010) || (month > 12) || (month <= 0) || (temp <= 0 || temp > 31) || (hours > 23) || (minutes > 59) || (secs > 59))
                         data.samples[samplesRecorded].dateTime = new DateTime(2000, 1, 1, 0, 0, 0, new System.Globalization.GregorianCalendar());
                     else
                         data.samples[samplesRecorded].dateTime = new DateTime(year, month, temp, hours, minutes, secs, new System.Globalization.GregorianCalendar());
@@ -700,7 +700,7 @@ namespace Expom_utility_2014
             {
                 // The bounds check keeps Round(X_mouse) - 1 inside both the point list and
                 // data.samples.
-                if (X_mouse < (MyPlot.Series[0].Points.Count - 1) && X_mouse >= 1)
+                if (X_mouse < (MyPlot.Series[0].Points.Count + 0.5) && X_mouse >= 1)
                 {
                     for (int fs = 0; fs < FieldstrengthMonitor.fieldstrengths.Length; ++fs)
                         FieldstrengthMonitor.fieldstrengths[fs] = MyPlot.Series[fs].Points[((int)Math.Round(X_mouse)) - 1].YValues[0];
@@ -2253,7 +2253,6 @@ namespace Expom_utility_2014
             this.MainInfoLabel.Location = new System.Drawing.Point(700, 57);
             this.MainInfoLabel.Margin = new System.Windows.Forms.Padding(0);
             this.MainInfoLabel.MaximumSize = new System.Drawing.Size(600, 24);
-            this.MainInfoLabel.MinimumSize = new System.Drawing.Size(200, 24);
             this.MainInfoLabel.Name = "MainInfoLabel";
             this.MainInfoLabel.Size = new System.Drawing.Size(200, 24);
             this.MainInfoLabel.TabIndex = 9;
@@ -2950,7 +2949,6 @@ namespace Expom_utility_2014
             this.ConnectionStatusLabel.Location = new System.Drawing.Point(700, 26);
             this.ConnectionStatusLabel.Margin = new System.Windows.Forms.Padding(0);
             this.ConnectionStatusLabel.MaximumSize = new System.Drawing.Size(600, 24);
-            this.ConnectionStatusLabel.MinimumSize = new System.Drawing.Size(200, 24);
             this.ConnectionStatusLabel.Name = "ConnectionStatusLabel";
             this.ConnectionStatusLabel.Size = new System.Drawing.Size(200, 24);
             this.ConnectionStatusLabel.TabIndex = 9;

@@ -184,6 +184,7 @@ namespace Expom.Tests
                     Assert.Equal(" 1.20", new string(third.GPS_HDOP));
                     Assert.Equal('1', third.GPS_Fixtype);
                     Assert.Equal(82, third.Bat_SOC);
+                    Assert.Equal(new DateTime(2000, 1, 1), data.samples[4].dateTime);
                     Assert.Equal(74 + 128, data.samples[11].Bat_SOC);
                     Disconnect(main);
                 }

@@ -96,6 +96,8 @@ namespace Expom.Tests
 
                 Move(main, MouseX(main, 9));
                 Assert.Equal("no data", Ui.Field<Label>(monitor, "GPSinfo").Text);
+                Move(main, MouseX(main, 12));
+                Assert.Equal("10:01:50", Ui.Field<Label>(monitor, "TimeLabel").Text);
             });
         }
 

@@ -111,6 +111,14 @@ namespace Expom.Tests
                 // Sample 1, band 3: 0.08 V/m times the default bar scale of 100.
                 Assert.Equal("8.0000", coordinates[2]);
                 Assert.Equal(47 + 23.4567 / 60 + 50 / 111319.9 / 2, double.Parse(coordinates[1], System.Globalization.CultureInfo.InvariantCulture), 6);
+
+                // Sample 0 has no fix: the last sample is the one to export.
+                Ui.AnswerFile(PlotTests.OpenTitle, Measurements.WriteCsv("m.csv", 2));
+                Ui.Click(main, "toolStrip1", "LoadFileButton");
+                Ui.AnswerFile("Where should the file be saved?", Path.GetFullPath("last.kml"));
+                Ui.AnswerButton("OK");
+                Ui.Click(main, "toolStrip1", "KMLexportButton");
+                Assert.Equal(17, XDocument.Load("last.kml").Descendants("Placemark").Count());
             });
         }
 

@@ -34,11 +34,13 @@ namespace Expom.Tests
                 settings.init_fromFile();
                 settings.channelnames[8] = "Cordless";
                 settings.channels_g[8] = 200;
+                // 9 is the tab that separates the fields: it is stored as 10.
+                settings.channels_b[8] = 9;
                 Assert.Equal(0, settings.SaveToFile());
 
                 MainWindowForm main = Ui.Start();
                 Assert.Equal("Cordless", Ui.Field<CheckBox>(main, "checkBox_ch8").Text);
-                Assert.Equal(Color.FromArgb(157, 200, 204), Ui.Field<PictureBox>(main, "bgcolor8").BackColor);
+                Assert.Equal(Color.FromArgb(157, 200, 10), Ui.Field<PictureBox>(main, "bgcolor8").BackColor);
             });
         }
     }

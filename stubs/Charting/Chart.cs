@@ -303,7 +303,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         public string Name { get; set; }
-        public Color Color { get; set; }
+        private Color color;
+        public Color Color
+        {
+            get { return color; }
+            set { color = value; Changed(); }
+        }
         public SeriesChartType ChartType { get; set; }
         public int MarkerSize { get; set; }
         public bool IsVisibleInLegend { get; set; }
