@@ -195,7 +195,7 @@ namespace Expom_utility_2014
                 outFile.Write("\t");
                 outFile.Write("000050"); // Barscale length
                 outFile.Write("\t");
-                outFile.Write("000100"); // Barscale
+                outFile.Write("000200"); // Barscale
                 outFile.Close();
 
         }

@@ -233,6 +233,8 @@ namespace Expom_utility_2014
                     }
                     catch (Exception)
                     {
+                        // No line came, so the last one is not taken again.
+                        rxString = "";
                         Thread.Sleep(100);
                         numTries++;
                     }
@@ -242,12 +244,13 @@ namespace Expom_utility_2014
                         // The ID is a single byte from 0 to 255. An ID of 0 cannot be told apart
                         // from "not connected".
                         ExpomConnected = Convert.ToInt32(_serialPort.ReadByte());
+                        break;
                     }
                     else if (rxString == "Expom is disconnected.")
                     {
                         // The device reports that it left USB mode, so 'u' is resent and the retry
                         // budget starts again. A device that keeps answering this way keeps the
-                        // loop running.
+                        // loop running; one that falls silent uses up the retries.
                         putSerialByte('u');                             // Send "USB has been disconnected" to Expom from the end device (which just in this moment did so itself).
                         Thread.Sleep(50);
                         numTries = 0;
@@ -272,11 +275,14 @@ namespace Expom_utility_2014
                     if (FirmwareLabel.Text == "please update" || FirmwareLabel.Text == "n.a.")
                     {
                         MessageBox.Show("The firmware of your ExpoM RF has to be updated in order be used with this version of ExpoM RF Utility");
-                        // Sending 'u' toggles the device out of USB mode again. ExpomConnected is
-                        // reset, but the port stays open and the cursor and Connect button are
-                        // left as they are.
+                        // Sending 'u' toggles the device out of USB mode again. The port is closed,
+                        // so that the firmware update can open it, and Connect works again.
                         putSerialByte('u');
                         ExpomConnected = 0;
+                        _serialPort.Close();
+                        SerialStatusLabel.Text = "no connection";
+                        Cursor.Current = Cursors.Default;
+                        CONNECTbutton.Enabled = true;
                     }
                     else
                     {
@@ -449,9 +455,9 @@ namespace Expom_utility_2014
                 int Y = _serialPort.ReadChar();												// receive firmware minor Y
                 int X = _serialPort.ReadChar();												// receive firmware minor X
                 majorMinor = major + "." + Y + "." + X;
-                // Only Y and X are compared and the major part is ignored. For example, 1.4.1
-                // gives 41 and is rejected, while 1.4.2 gives 42 and is accepted.
-                if (((Y * 10) + X) < 42)
+                // Y and X are compared up to major version 1. For example, 1.4.1 gives 41 and is
+                // rejected, while 1.4.2 (42) and 2.0.0 are accepted.
+                if (major <= 1 && ((Y * 10) + X) < 42)
                 {
                     return "please update";
                 }
@@ -530,8 +536,7 @@ namespace Expom_utility_2014
             }
             else
             {
-                // This shows the SerialPort object's ToString text rather than PortName.
-                DropdownCOM.Text = _serialPort.ToString();
+                DropdownCOM.Text = _serialPort.PortName;
             }
         }
 

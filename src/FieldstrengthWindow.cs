@@ -225,11 +225,11 @@ namespace Expom_utility_2014
             TimeLabel.Text = timestamp.ToString("HH:mm:ss", CultureInfo.InvariantCulture);
 
             // GPSquality is compared exactly as a code: 1.0 is below threshold, 2.0 is available,
-            // and anything else counts as no data. The "below accuracy threshold" branch leaves
-            // ForeColor at whatever the previous update set.
+            // and anything else counts as no data.
             if (GPSquality == 1.0)
             {
                 GPSinfo.Text = "below accuracy threshold";
+                GPSinfo.ForeColor = System.Drawing.Color.DarkRed;
             }
             else if (GPSquality == 2.0)
             {

@@ -346,7 +346,7 @@ namespace Expom_utility_2014
                     }
                 }
             }
-            Cursor.Current = Cursors.WaitCursor;
+            Cursor.Current = Cursors.Default;
             dat.isFromFile = true;
             return dat;
         }
@@ -437,7 +437,7 @@ namespace Expom_utility_2014
                 save.FileName = Path.GetFileNameWithoutExtension(dat.filename) + ".xlsx";
             else
                 save.FileName = generateFileName_Date() + ".xlsx";
-            save.Filter = "ExpoM files (*.xlsx)|.xlsx| All files (*.*)|*.*";
+            save.Filter = "ExpoM files (*.xlsx)|*.xlsx| All files (*.*)|*.*";
             save.Title = "Where should the XLSX file be saved?";
 
             if (save.ShowDialog() == DialogResult.Cancel)
@@ -596,7 +596,7 @@ namespace Expom_utility_2014
                 save.FileName = Path.GetFileNameWithoutExtension(dat.filename) + ".csv";
             else
                 save.FileName = generateFileName_Date() + ".csv";
-            save.Filter = "Expom files (*.csv)|.csv| All files (*.*)|*.*";
+            save.Filter = "Expom files (*.csv)|*.csv| All files (*.*)|*.*";
             save.Title = "Where should the CSV file be saved?";
             if (save.ShowDialog() == DialogResult.Cancel)
             {
@@ -838,6 +838,9 @@ namespace Expom_utility_2014
                 }
 
             }
+            // A recording without samples has nothing to test.
+            if (dat.NofSamples == 0)
+                return -1;
 
 
 
@@ -978,11 +981,12 @@ namespace Expom_utility_2014
                                 writer.WriteStartElement("LinearRing");
                                 // The en-US culture forces a dot as the decimal separator; a comma
                                 // would clash with the commas that separate KML coordinate values.
+                                // Each lon,lat,height tuple is separated from the next by a blank.
                                 writer.WriteElementString("coordinates", cns[0] + "," + cns[1] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
-                                                                        "," + cns[2] + "," + cns[3] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
-                                                                        "," + cns[4] + "," + cns[5] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
-                                                                        "," + cns[6] + "," + cns[7] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
-                                                                        "," + cns[0] + "," + cns[1] + "," + height.ToString("0.0000", new CultureInfo("en-US")));
+                                                                        " " + cns[2] + "," + cns[3] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
+                                                                        " " + cns[4] + "," + cns[5] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
+                                                                        " " + cns[6] + "," + cns[7] + "," + height.ToString("0.0000", new CultureInfo("en-US")) +
+                                                                        " " + cns[0] + "," + cns[1] + "," + height.ToString("0.0000", new CultureInfo("en-US")));
                                 writer.WriteEndElement();
                                 writer.WriteEndElement();
                                 writer.WriteEndElement();

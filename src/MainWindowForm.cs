@@ -181,12 +181,23 @@ namespace Expom_utility_2014
             // The download runs on its own thread so the UI stays responsive. The delegate passed
             // in lets that thread post progress text to the label.
             ObjectDelegate updateDelegate_string = new ObjectDelegate(UpdateTextBox);
-            Thread downloadThreadObject = new Thread(new ParameterizedThreadStart(DownloadProcess));
-            downloadThreadObject.Start(updateDelegate_string);
+            // A meter that stops sending makes a read time out: the download then ends as failed.
+            Thread downloadThreadObject = new Thread(delegate(object obj)
+            {
+                try { DownloadProcess(obj); }
+                catch (TimeoutException)
+                {
+                    Invoke(new MethodInvoker(delegate { ExpoMButton.Text = "ExpoM"; }));
+                    updateDelegate_string("Download failed");
+                    ExpoM_busy = false;
+                }
+            });
             ExpoMButton.Text = "Cancel";
             // The button now reads Cancel. Pressing it goes through
-            // toolStripConnectionButton_Click, which clears this flag to stop the loop.
+            // toolStripConnectionButton_Click, which clears this flag to stop the loop. Both are
+            // set before the thread starts, which clears the flag again when it is done.
             ExpoM_busy = true;
+            downloadThreadObject.Start(updateDelegate_string);
         }
 
         public void DownloadProcess(object obj)
@@ -221,7 +232,7 @@ namespace Expom_utility_2014
                 // only once per block, so a cancel takes effect after the current six samples.
                 if (!ExpoM_busy) //stop if cancel button has been pressed...
                 {
-                    ExpoMButton.Text = "ExpoM";
+                    Invoke(new MethodInvoker(delegate { ExpoMButton.Text = "ExpoM"; }));
                     updateDelegate_string("Download stopped");
                     // The plot is drawn from a new thread. draw_plot marshals itself onto the UI
                     // thread via Invoke.
@@ -294,10 +305,11 @@ namespace Expom_utility_2014
                     int minutes = _serialPort.ReadByte(); minutes = (minutes & 0x0F) + 10 * ((minutes & 0x70) >> 4);
                     int secs = _serialPort.ReadByte(); secs = (secs & 0x0F) + 10 * ((secs & 0x70) >> 4);
 
-                    // If a decoded field is out of the checked ranges, or the year is before 2010,
-                    // the timestamp is set to 1 Jan 2000. This stops one corrupt sample from
-                    // aborting the whole download with a DateTime constructor exception.
-                    if ((year < 2010) || (month > 12) || (month <= 0) || (temp <= 0 || temp > 31) || (hours > 23) || (minutes > 59) || (secs > 59))
+                    // If a decoded field is out of the checked ranges (the day beyond its month's
+                    // length), or the year is before 2010, the timestamp is set to 1 Jan 2000. This
+                    // stops one corrupt sample from aborting the whole download with a DateTime
+                    // constructor exception.
+                    if ((year < 2010) || (month > 12) || (month <= 0) || (temp <= 0 || temp > DateTime.DaysInMonth(year, month)) || (hours > 23) || (minutes > 59) || (secs > 59))
                         data.samples[samplesRecorded].dateTime = new DateTime(2000, 1, 1, 0, 0, 0, new System.Globalization.GregorianCalendar());
                     else
                         data.samples[samplesRecorded].dateTime = new DateTime(year, month, temp, hours, minutes, secs, new System.Globalization.GregorianCalendar());
@@ -351,17 +363,17 @@ namespace Expom_utility_2014
 
                 // Redraws the partial plot every 333 blocks (1998 samples). Since the check is on
                 // blocks remaining, it also fires when the count reaches 0, which redraws the
-                // finished download.
+                // finished download. This thread waits for the redraw, so the plot never reads a
+                // sample that is still being filled.
                 if ((noOfBlocks%333) == 0)
                 {
-                    Thread downloadThreadObject = new Thread(new ParameterizedThreadStart(draw_plot));
-                    downloadThreadObject.Start(drawPlotDelegate);
+                    draw_plot(drawPlotDelegate);
                 }
             }
 
+            Invoke(new MethodInvoker(delegate { ExpoMButton.Text = "ExpoM"; }));
             updateDelegate_string("Download complete");
             ExpoM_busy = false;
-            ExpoMButton.Text = "ExpoM";
         }
 
         public void DumpRaw()
@@ -390,46 +402,59 @@ namespace Expom_utility_2014
 
             BinaryWriter writer = new BinaryWriter(sfile.OpenFile());
 
-            putSerialByte('r');
-
-            int noOfBlocks = getAmountOfBlocks();
-            int noOfBlocksStart = noOfBlocks;
-
-            byte[] ByteArray = new byte[512];
-            int index = 0;
-
-            // The handshake lines are turned off and null bytes are kept, so the dump gets every
-            // byte exactly as the device sends it.
-            _serialPort.RtsEnable = false;
-            // DiscardNull stays false, its default: Mono's SerialPort throws on any use of it.
-            _serialPort.DtrEnable = false;
-
-            while (noOfBlocks > 0)
+            // A read that times out ends the dump; the blocks written so far stay in the file.
+            try
             {
-                _serialPort.DiscardInBuffer();
-                putSerialByte('b');
+                putSerialByte('r');
 
-                // Computed but not displayed. The label below shows the remaining count instead.
-                int progress = noOfBlocksStart - noOfBlocks;
+                int noOfBlocks = getAmountOfBlocks();
+                int noOfBlocksStart = noOfBlocks;
 
-                while (_serialPort.BytesToRead < 512) ;
-                // Each block request in the dump yields exactly 512 bytes, which are copied to the
-                // file unparsed.
-                _serialPort.Read(ByteArray, 0, 512);
-                index = 0;
-                while (index < 512)
+                byte[] ByteArray = new byte[512];
+                int index = 0;
+
+                // The handshake lines are turned off and null bytes are kept, so the dump gets
+                // every byte exactly as the device sends it.
+                _serialPort.RtsEnable = false;
+                // DiscardNull stays false, its default: Mono's SerialPort throws on any use of it.
+                _serialPort.DtrEnable = false;
+
+                while (noOfBlocks > 0)
                 {
+                    _serialPort.DiscardInBuffer();
+                    putSerialByte('b');
 
-                    writer.Write(ByteArray[index]);
-                    ++index;
+                    // Computed but not displayed. The label below shows the remaining count
+                    // instead.
+                    int progress = noOfBlocksStart - noOfBlocks;
+
+                    // Each block request in the dump yields exactly 512 bytes, which are copied to
+                    // the file unparsed. Read takes what has arrived and times out when nothing
+                    // comes.
+                    index = 0;
+                    while (index < 512) index += _serialPort.Read(ByteArray, index, 512 - index);
+                    index = 0;
+                    while (index < 512)
+                    {
+
+                        writer.Write(ByteArray[index]);
+                        ++index;
+                    }
+
+                    --noOfBlocks;
+
+                    MainInfoLabel.Text = noOfBlocks.ToString() + " data blocks remaining";
                 }
-
-                --noOfBlocks;
-
-                MainInfoLabel.Text = noOfBlocks.ToString() + " data blocks remaining";
             }
-
-            writer.Close();
+            catch (TimeoutException)
+            {
+                MainInfoLabel.Text = "RAW Dump failed";
+                return;
+            }
+            finally
+            {
+                writer.Close();
+            }
 
             MainInfoLabel.Text = "RAW Dump complete";
             #endregion
@@ -762,7 +787,7 @@ namespace Expom_utility_2014
 
                 // Small steps are rounded up to ±1 point, so zooming never stalls on narrow views.
                 if (Math.Abs(scale_factor) < 1)
-                    scale_factor = Math.Sign(scale_factor);
+                    scale_factor = Math.Sign(e.Delta);
 
                 double X_offset = MyPlot.Width * 0.1;
                 double X_mouse = (double)(view_min + ((view_max - view_min) * (e.X - X_offset - MyPlot.ChartAreas[0].Position.X * 0.84) / ((double)MyPlot.Width * 0.84)));
@@ -1451,8 +1476,8 @@ namespace Expom_utility_2014
                 else
                 {
                     RawOnly.Checked = false;
+                    MainInfoLabel.ForeColor = Color.DarkGreen;
                 }
-                MainInfoLabel.ForeColor = Color.DarkGreen;
                 ConnectionStatusLabel.Text = "Connected to ExpoM; ID = " + ExpomConnected.ToString();
             }
             else

@@ -21,12 +21,13 @@ namespace Expom.Tests
             }
         }
 
-        /// <summary>Starts the stand-in with these options; silent starts a port with nothing behind it.</summary>
-        public Device(string options = "", bool silent = false)
+        /// <summary>Starts the stand-in with these options; silent starts a port with only the shell
+        /// command script behind it, by default one that never answers.</summary>
+        public Device(string options = "", bool silent = false, string script = "sleep 600")
         {
             File.Delete(Port);
             socat = silent
-                ? Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " \"EXEC:sleep 600\"") { UseShellExecute = false })
+                ? Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + Port + " \"SYSTEM:" + script + "\"") { UseShellExecute = false })
                 : Process.Start(new ProcessStartInfo("bash", Folder + "/start-device.sh " + Port + " " + options) { UseShellExecute = false });
             Stopwatch clock = Stopwatch.StartNew();
             while (!File.Exists(Port))

@@ -52,8 +52,11 @@ namespace Expom.Tests
                 using (new Device())
                 {
                     MainWindowForm main = Ui.Start();
+                    DateTime start = DateTime.Now;
                     Connect(main, w =>
                     {
+                        // The handshake ends with the ID: no more retries of 150 ms each follow.
+                        Assert.InRange((DateTime.Now - start).TotalSeconds, 0, 2.5);
                         Assert.Contains(Device.Port, Ui.Field<ComboBox>(w, "DropdownCOM").Items.Cast<string>());
                         Assert.Equal("Connected to ExpoM (ID = 7)", Text(w, "SerialStatusLabel"));
                         Assert.Equal("1.4.2", Text(w, "FirmwareLabel"));
@@ -108,7 +111,13 @@ namespace Expom.Tests
                 {
                     MainWindowForm main = Ui.Start();
                     Ui.AnswerButton("OK");
-                    Connect(main, w => Assert.Equal("please update", Text(w, "FirmwareLabel")));
+                    Connect(main, w =>
+                    {
+                        Assert.Equal("please update", Text(w, "FirmwareLabel"));
+                        Assert.Equal("no connection", Text(w, "SerialStatusLabel"));
+                        Assert.True(Ui.Field<Button>(w, "CONNECTbutton").Enabled);
+                        Assert.False(Ui.Field<SerialPort>(w, "_serialPort").IsOpen);
+                    });
                     Assert.StartsWith("The firmware of your ExpoM RF has to be updated", Ui.Messages.Single());
                     Assert.Equal("No device connected", Text(main, "ConnectionStatusLabel"));
                 }
@@ -116,16 +125,21 @@ namespace Expom.Tests
         }
 
         [Fact]
-        public void Connect_WithNothingBehindThePort_CannotFindTheDevice()
+        public void Connect_WithNothingBehindThePort_OrAMeterThatFallsSilent_CannotFindTheDevice()
         {
             Ui.Run(() =>
             {
-                using (new Device(silent: true))
+                // The second one takes the 'u', answers that it left USB mode, then says nothing more.
+                foreach (string script in new[] { "sleep 600", "head -c 1 >/dev/null; echo Expom is disconnected.; sleep 600" })
                 {
-                    MainWindowForm main = Ui.Start();
-                    Ui.AnswerButton("OK");
-                    Connect(main, w => Assert.Equal("Expom not found", Text(w, "SerialStatusLabel")));
-                    Assert.StartsWith("Could not find the device!", Ui.Messages.Single());
+                    using (new Device(silent: true, script: script))
+                    {
+                        MainWindowForm main = Ui.Start();
+                        Ui.Messages.Clear();
+                        Ui.AnswerButton("OK");
+                        Connect(main, w => Assert.Equal("Expom not found", Text(w, "SerialStatusLabel")));
+                        Assert.StartsWith("Could not find the device!", Ui.Messages.Single());
+                    }
                 }
             });
         }
@@ -185,6 +199,7 @@ namespace Expom.Tests
                     Assert.Equal('1', third.GPS_Fixtype);
                     Assert.Equal(82, third.Bat_SOC);
                     Assert.Equal(new DateTime(2000, 1, 1), data.samples[4].dateTime);
+                    Assert.Equal(new DateTime(2000, 1, 1), data.samples[5].dateTime);
                     Assert.Equal(74 + 128, data.samples[11].Bat_SOC);
                     Disconnect(main);
                 }
@@ -229,6 +244,53 @@ namespace Expom.Tests
                     Assert.InRange(data.NofSamples, 6, 35994);
                     Assert.Equal(0, data.NofSamples % 6);
                     Assert.Equal(data.NofSamples, Ui.Field<Chart>(main, "MyPlot").Series[0].Points.Count);
+                    Disconnect(main);
+                }
+            });
+        }
+
+        [Fact]
+        public void MeterThatStopsSending_EndsTheDownloadAndTheDumpAsFailed()
+        {
+            Ui.Run(() =>
+            {
+                // The meter reports three blocks but holds two.
+                using (new Device("--blocks 3"))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Connect(main, w => Ui.Field<Button>(w, "DownloadButton").PerformClick());
+                    Ui.WaitFor(() => Text(main, "MainInfoLabel") == "Download failed");
+                    Assert.Equal("ExpoM", Ui.Field<ToolStrip>(main, "toolStrip1").Items["ExpoMButton"].Text);
+
+                    Ui.AnswerFile(null, Path.GetFullPath("dump.txt"));
+                    Ui.Field<ToolStripMenuItem>(main, "DumpRAWMenuItem").PerformClick();
+                    Assert.Equal("RAW Dump failed", Text(main, "MainInfoLabel"));
+                    Assert.Equal(1024, File.ReadAllBytes("dump.txt").Length);
+
+                    // No download is running any more: the button opens the connection window.
+                    Disconnect(main);
+                    Assert.Empty(Ui.Messages);
+                    Assert.Equal("No device connected", Text(main, "ConnectionStatusLabel"));
+                }
+            });
+        }
+
+        [Fact]
+        public void GpsExport_AfterAnEmptyDownload_SaysThereIsNoValidGpsData()
+        {
+            Ui.Run(() =>
+            {
+                File.WriteAllText("empty.txt", "");
+                using (new Device("--memory " + Path.GetFullPath("empty.txt")))
+                {
+                    MainWindowForm main = Ui.Start();
+                    Connect(main, w => Ui.Field<Button>(w, "DownloadButton").PerformClick());
+                    Ui.WaitFor(() => Text(main, "MainInfoLabel") == "Download complete");
+                    Ui.AnswerFile(null, Path.GetFullPath("empty.kml"));
+                    Ui.AnswerButton("OK");
+                    Ui.Click(main, "toolStrip1", "KMLexportButton");
+                    Assert.StartsWith("There is no valid GPS data to export.", Ui.Messages.Single());
+                    Assert.False(File.Exists("empty.kml"));
                     Disconnect(main);
                 }
             });

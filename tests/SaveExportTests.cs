@@ -106,10 +106,14 @@ namespace Expom.Tests
                 XElement[] prisms = folders[3].Elements("Placemark").ToArray();
                 Assert.Equal(9, prisms.Length);
                 Assert.Equal("#styleCH3", prisms[0].Element("styleUrl").Value);
-                string[] coordinates = prisms[0].Descendants("coordinates").Single().Value.Split(',');
-                Assert.Equal(15, coordinates.Length);
-                // Sample 1, band 3: 0.08 V/m times the default bar scale of 100.
-                Assert.Equal("8.0000", coordinates[2]);
+                // A closed ring of five lon,lat,height tuples separated by blanks.
+                string[] tuples = prisms[0].Descendants("coordinates").Single().Value.Split(' ');
+                Assert.Equal(5, tuples.Length);
+                Assert.Equal(tuples[0], tuples[4]);
+                string[] coordinates = tuples[0].Split(',');
+                Assert.Equal(3, coordinates.Length);
+                // Sample 1, band 3: 0.08 V/m times the default bar scale of 200.
+                Assert.Equal("16.0000", coordinates[2]);
                 Assert.Equal(47 + 23.4567 / 60 + 50 / 111319.9 / 2, double.Parse(coordinates[1], System.Globalization.CultureInfo.InvariantCulture), 6);
 
                 // Sample 0 has no fix: the last sample is the one to export.

@@ -12,6 +12,9 @@
  *   --firmware M.Y.X     firmware version (default 1.4.2)
  *   --battery N          battery charge in percent (default 85)
  *   --lna on|off         LNA state at start (default on)
+ *   --blocks N           the block count that 'i' reports, whatever the memory holds (default: the
+ *                        memory's); a 'b' past the memory gets no answer, as from a meter that
+ *                        stops sending
  *   --update             firmware update mode: takes an image (4-byte little-endian length, then
  *                        the bytes) and answers "Firmware updated: N bytes"; nothing else
  *
@@ -25,8 +28,8 @@
  *
  * Commands (one byte each): u (toggle USB mode, a line), p (ID byte), F (3 version bytes), W (battery
  * line), i (block count, 4 bytes little-endian), L (LNA byte; the next byte 0/1 sets it, any other
- * leaves it), r (back to the first block), b (next block: six 84-byte frames and 8 zero bytes),
- * f (a line; then 'y' erases the memory), c (the calibration line).
+ * leaves it), r (back to the first block), b (next block: six 84-byte frames and 8 zero bytes;
+ * none past the memory), f (a line; then 'y' erases the memory), c (the calibration line).
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -168,7 +171,7 @@ int main(int argc, char **argv)
     const char *memory_file = "memory.txt", *calibration_file = "calibration.txt";
     int id = 7, version[3] = {1, 4, 2}, battery = 85, lna = 1, usb_mode = 0, i, c;
     char calibration[4096] = "";
-    long block = 0;
+    long block = 0, blocks = -1;
 
     for (i = 1; i < argc; i++) {
         const char *value = i + 1 < argc ? argv[i + 1] : "";
@@ -179,6 +182,7 @@ int main(int argc, char **argv)
         else if (strcmp(argv[i], "--calibration") == 0) calibration_file = value, i++;
         else if (strcmp(argv[i], "--id") == 0) id = atoi(value), i++;
         else if (strcmp(argv[i], "--battery") == 0) battery = atoi(value), i++;
+        else if (strcmp(argv[i], "--blocks") == 0) blocks = atol(value), i++;
         else if (strcmp(argv[i], "--lna") == 0) lna = strcmp(value, "off") != 0, i++;
         else if (strcmp(argv[i], "--firmware") == 0 &&
                  sscanf(value, "%d.%d.%d", &version[0], &version[1], &version[2]) == 3) i++;
@@ -188,6 +192,8 @@ int main(int argc, char **argv)
         }
     }
     load_memory(memory_file);
+    if (blocks < 0)
+        blocks = samples / 6;
     if (strcmp(calibration_file, "none") != 0) {
         FILE *f = fopen(calibration_file, "r");
         if (!f || !fgets(calibration, sizeof calibration, f)) {
@@ -219,7 +225,7 @@ int main(int argc, char **argv)
             line(text);
             break;
         case 'i':
-            for (i = 0; i < 4; i++) out[i] = (unsigned char)(((samples / 6) >> (8 * i)) & 0xFF);
+            for (i = 0; i < 4; i++) out[i] = (unsigned char)((blocks >> (8 * i)) & 0xFF);
             put(out, 4);
             break;
         case 'L':
@@ -234,15 +240,16 @@ int main(int argc, char **argv)
             break;
         case 'b':
             memset(out, 0, BLOCK);
-            if (block < samples / 6)
+            if (block < samples / 6) {
                 memcpy(out, memory + block * 6 * FRAME, 6 * FRAME);
+                put(out, BLOCK);
+            }
             block++;
-            put(out, BLOCK);
             break;
         case 'f':
             line("Delete all measurements? Send y to confirm.");
             if (next() == 'y')
-                samples = 0, block = 0;
+                samples = 0, block = 0, blocks = 0;
             break;
         case 'c':
             if (strcmp(calibration_file, "none") != 0)
