@@ -188,8 +188,8 @@ namespace Expom_utility_2014
                 catch (TimeoutException)
                 {
                     Invoke(new MethodInvoker(delegate { ExpoMButton.Text = "ExpoM"; }));
-                    updateDelegate_string("Download failed");
                     ExpoM_busy = false;
+                    updateDelegate_string("Download failed");
                 }
             });
             ExpoMButton.Text = "Cancel";
@@ -371,9 +371,10 @@ namespace Expom_utility_2014
                 }
             }
 
+            // The data is ready before the label says so.
             Invoke(new MethodInvoker(delegate { ExpoMButton.Text = "ExpoM"; }));
-            updateDelegate_string("Download complete");
             ExpoM_busy = false;
+            updateDelegate_string("Download complete");
         }
 
         public void DumpRaw()
