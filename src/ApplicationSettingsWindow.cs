@@ -28,9 +28,9 @@ namespace Expom_utility_2014
         private System.Windows.Forms.CheckBox XLSXcheckBox;
         private System.Windows.Forms.CheckBox CSVcheckBox;
         private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.CheckBox IgnoreIanncurateCheckBox;
+        private System.Windows.Forms.CheckBox IgnoreInaccurateCheckBox;
         private System.Windows.Forms.TrackBar ThresholdSlider;
-        private System.Windows.Forms.Label ThesholdLabel;
+        private System.Windows.Forms.Label ThresholdLabel;
         private System.Windows.Forms.Label thresholdNumLabel;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.TrackBar BarSizeSlider;
@@ -71,14 +71,14 @@ namespace Expom_utility_2014
             // A GPSthreshold of 0 means samples are not filtered, so the checkbox is unchecked and
             // the threshold controls are hidden.
             if (currentValues.GPSthreshold==0){
-            	IgnoreIanncurateCheckBox.Checked = false;
+            	IgnoreInaccurateCheckBox.Checked = false;
             	ThresholdSlider.Visible = false;
-            	ThesholdLabel.Visible = false;
+            	ThresholdLabel.Visible = false;
             	thresholdNumLabel.Visible = false;
             }else{
-            	IgnoreIanncurateCheckBox.Checked = true;
+            	IgnoreInaccurateCheckBox.Checked = true;
             	ThresholdSlider.Enabled=true;
-            	ThesholdLabel.Enabled = true;
+            	ThresholdLabel.Enabled = true;
             	// The slider has a maximum of 100, so the stored threshold must lie between 1 and
             	// 100 for this assignment.
             	ThresholdSlider.Value=currentValues.GPSthreshold;
@@ -119,7 +119,7 @@ namespace Expom_utility_2014
             
             BandNameSelector.DataSource = channels;
             
-            ArrayList channels3 = new ArrayList(); //Colors
+            ArrayList colorChannels = new ArrayList(); //Colors
             
             // There is one colour entry per channelname, so a list index is also an index into the
             // colour arrays. Entries 2-7, 9-10 and 12-13 are prefixed with their group title, for
@@ -132,10 +132,10 @@ namespace Expom_utility_2014
                 if (i==9 || i==10) t = currentValues.channeltitles [3]+" ";
                 if (i==12 || i==13) t = currentValues.channeltitles [4]+" ";
                 t += currentValues.channelnames [i];
-            	channels3.Add(t);
+            	colorChannels.Add(t);
             }
             
-            ChannelColorSelector.DataSource = channels3;
+            ChannelColorSelector.DataSource = colorChannels;
         }
         
         void colorSample_Click(object sender, EventArgs e)
@@ -161,7 +161,7 @@ namespace Expom_utility_2014
             }
         }
         
-        void ChannelSelector_SelectedIndexChanged(object sender, EventArgs e)
+        void ChannelColorSelector_SelectedIndexChanged(object sender, EventArgs e)
         {
         	colorSample.BackColor = currentValues.getColor( ChannelColorSelector.SelectedIndex);
         }
@@ -254,17 +254,17 @@ namespace Expom_utility_2014
         	currentValues.saveCSV=CSVcheckBox.Checked;
         	currentValues.SaveToFile();
         }
-        void IgnoreIanncurateCheckBox_CheckedChanged(object sender, EventArgs e)
+        void IgnoreInaccurateCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-        	if (IgnoreIanncurateCheckBox.Checked){
-        		ThesholdLabel.Visible = true;
+        	if (IgnoreInaccurateCheckBox.Checked){
+        		ThresholdLabel.Visible = true;
         		thresholdNumLabel.Visible = true;
         		ThresholdSlider.Visible = true;
         	}else{
         		// Unchecking stores 0 at once. Checking again does not restore a value; the
         		// threshold stays 0 until the slider is moved.
         		currentValues.GPSthreshold=0;
-        		ThesholdLabel.Visible = false;
+        		ThresholdLabel.Visible = false;
         		thresholdNumLabel.Visible = false;
         		ThresholdSlider.Visible = false;
         	}
@@ -289,7 +289,7 @@ namespace Expom_utility_2014
         	// threshold, bar size and bar scale reach the file here, on closing.
         	currentValues.SaveToFile();
         }
-        void trackBar1_Scroll(object sender, EventArgs e)
+        void BarSizeSlider_Scroll(object sender, EventArgs e)
         {
         	// The file value is in metres, at 5 m per slider step.
         	currentValues.BarSideLength = BarSizeSlider.Value*5;
@@ -338,9 +338,9 @@ namespace Expom_utility_2014
         	this.XLSXcheckBox = new System.Windows.Forms.CheckBox();
         	this.CSVcheckBox = new System.Windows.Forms.CheckBox();
         	this.label6 = new System.Windows.Forms.Label();
-        	this.IgnoreIanncurateCheckBox = new System.Windows.Forms.CheckBox();
+        	this.IgnoreInaccurateCheckBox = new System.Windows.Forms.CheckBox();
         	this.ThresholdSlider = new System.Windows.Forms.TrackBar();
-        	this.ThesholdLabel = new System.Windows.Forms.Label();
+        	this.ThresholdLabel = new System.Windows.Forms.Label();
         	this.thresholdNumLabel = new System.Windows.Forms.Label();
         	this.label7 = new System.Windows.Forms.Label();
         	this.BarSizeSlider = new System.Windows.Forms.TrackBar();
@@ -387,7 +387,7 @@ namespace Expom_utility_2014
         	this.ChannelColorSelector.Name = "ChannelColorSelector";
         	this.ChannelColorSelector.Size = new System.Drawing.Size(142, 21);
         	this.ChannelColorSelector.TabIndex = 34;
-        	this.ChannelColorSelector.SelectedIndexChanged += new System.EventHandler(this.ChannelSelector_SelectedIndexChanged);
+        	this.ChannelColorSelector.SelectedIndexChanged += new System.EventHandler(this.ChannelColorSelector_SelectedIndexChanged);
         	// 
         	// colorSample
         	// 
@@ -537,16 +537,16 @@ namespace Expom_utility_2014
         	this.label6.TabIndex = 71;
         	this.label6.Text = "Google Earth Export";
         	// 
-        	// IgnoreIanncurateCheckBox
+        	// IgnoreInaccurateCheckBox
         	// 
-        	this.IgnoreIanncurateCheckBox.AutoSize = true;
-        	this.IgnoreIanncurateCheckBox.Location = new System.Drawing.Point(29, 368);
-        	this.IgnoreIanncurateCheckBox.Name = "IgnoreIanncurateCheckBox";
-        	this.IgnoreIanncurateCheckBox.Size = new System.Drawing.Size(181, 17);
-        	this.IgnoreIanncurateCheckBox.TabIndex = 72;
-        	this.IgnoreIanncurateCheckBox.Text = "Discard inaccurate GPS samples";
-        	this.IgnoreIanncurateCheckBox.UseVisualStyleBackColor = true;
-        	this.IgnoreIanncurateCheckBox.CheckedChanged += new System.EventHandler(this.IgnoreIanncurateCheckBox_CheckedChanged);
+        	this.IgnoreInaccurateCheckBox.AutoSize = true;
+        	this.IgnoreInaccurateCheckBox.Location = new System.Drawing.Point(29, 368);
+        	this.IgnoreInaccurateCheckBox.Name = "IgnoreInaccurateCheckBox";
+        	this.IgnoreInaccurateCheckBox.Size = new System.Drawing.Size(181, 17);
+        	this.IgnoreInaccurateCheckBox.TabIndex = 72;
+        	this.IgnoreInaccurateCheckBox.Text = "Discard inaccurate GPS samples";
+        	this.IgnoreInaccurateCheckBox.UseVisualStyleBackColor = true;
+        	this.IgnoreInaccurateCheckBox.CheckedChanged += new System.EventHandler(this.IgnoreInaccurateCheckBox_CheckedChanged);
         	// 
         	// ThresholdSlider
         	// 
@@ -558,16 +558,16 @@ namespace Expom_utility_2014
         	this.ThresholdSlider.TickFrequency = 5;
         	this.ThresholdSlider.Scroll += new System.EventHandler(this.ThresholdSlider_Scroll);
         	// 
-        	// ThesholdLabel
+        	// ThresholdLabel
         	// 
-        	this.ThesholdLabel.AutoSize = true;
-        	this.ThesholdLabel.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-        	this.ThesholdLabel.ForeColor = System.Drawing.Color.Black;
-        	this.ThesholdLabel.Location = new System.Drawing.Point(234, 368);
-        	this.ThesholdLabel.Name = "ThesholdLabel";
-        	this.ThesholdLabel.Size = new System.Drawing.Size(65, 15);
-        	this.ThesholdLabel.TabIndex = 74;
-        	this.ThesholdLabel.Text = "Threshold:";
+        	this.ThresholdLabel.AutoSize = true;
+        	this.ThresholdLabel.Font = new System.Drawing.Font("Calibri", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        	this.ThresholdLabel.ForeColor = System.Drawing.Color.Black;
+        	this.ThresholdLabel.Location = new System.Drawing.Point(234, 368);
+        	this.ThresholdLabel.Name = "ThresholdLabel";
+        	this.ThresholdLabel.Size = new System.Drawing.Size(65, 15);
+        	this.ThresholdLabel.TabIndex = 74;
+        	this.ThresholdLabel.Text = "Threshold:";
         	// 
         	// thresholdNumLabel
         	// 
@@ -600,7 +600,7 @@ namespace Expom_utility_2014
         	this.BarSizeSlider.Size = new System.Drawing.Size(106, 45);
         	this.BarSizeSlider.TabIndex = 77;
         	this.BarSizeSlider.TickFrequency = 10;
-        	this.BarSizeSlider.Scroll += new System.EventHandler(this.trackBar1_Scroll);
+        	this.BarSizeSlider.Scroll += new System.EventHandler(this.BarSizeSlider_Scroll);
         	// 
         	// BarScaleSlider
         	// 
@@ -672,9 +672,9 @@ namespace Expom_utility_2014
         	this.Controls.Add(this.BarSizeSlider);
         	this.Controls.Add(this.label7);
         	this.Controls.Add(this.thresholdNumLabel);
-        	this.Controls.Add(this.ThesholdLabel);
+        	this.Controls.Add(this.ThresholdLabel);
         	this.Controls.Add(this.ThresholdSlider);
-        	this.Controls.Add(this.IgnoreIanncurateCheckBox);
+        	this.Controls.Add(this.IgnoreInaccurateCheckBox);
         	this.Controls.Add(this.label6);
         	this.Controls.Add(this.CSVcheckBox);
         	this.Controls.Add(this.XLSXcheckBox);

@@ -506,7 +506,7 @@ namespace Expom_utility_2014
             }
         }
 
-        private void SearchBbutton_Click(object sender, EventArgs e)
+        private void SearchButton_Click(object sender, EventArgs e)
         {// Used for searching for serial devices once more.  
             // The list is refreshed only while disconnected, so the bound port cannot change under
             // a live connection.
@@ -630,7 +630,7 @@ namespace Expom_utility_2014
             this.SearchButton.TabIndex = 19;
             this.SearchButton.Text = "Search";
             this.SearchButton.UseVisualStyleBackColor = true;
-            this.SearchButton.Click += new System.EventHandler(this.SearchBbutton_Click);
+            this.SearchButton.Click += new System.EventHandler(this.SearchButton_Click);
             // 
             // DropdownCOM
             // 

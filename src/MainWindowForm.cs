@@ -61,7 +61,7 @@ namespace Expom_utility_2014
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainWindowForm_Load(object sender, EventArgs e)
         {
             #region Load settings
             ApplicationSettings settings = new ApplicationSettings();
@@ -511,7 +511,7 @@ namespace Expom_utility_2014
         // FILE menu
         private void openToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            toolStripButton4_Click(sender, e);
+            LoadFileButton_Click(sender, e);
         }
 
         private void calibrateRAWFileToolStripMenuItem_Click(object sender, EventArgs e)
@@ -680,7 +680,7 @@ namespace Expom_utility_2014
                 checkboxes_enable(1);
                 // Opens the field-strength window if it is hidden, so the cursor readout has
                 // somewhere to go.
-                if (!FieldstrengthMonitor.Visible) toolStripButton6_Click(new object(), new System.EventArgs());
+                if (!FieldstrengthMonitor.Visible) FieldMonButton_Click(new object(), new System.EventArgs());
                 #endregion
 
                 // The date pickers are re-limited to the first and last sample times of the
@@ -823,7 +823,7 @@ namespace Expom_utility_2014
             }
         }
 
-        private void zoom_in_StripButton_Click(object sender, EventArgs e)
+        private void zoom_in_button_Click(object sender, EventArgs e)
         {
             if ((data != null) && (MyPlot.Series != null))
             {
@@ -1503,12 +1503,12 @@ namespace Expom_utility_2014
             }
         }
 
-        private void toolStripButton5_Click(object sender, EventArgs e)
+        private void PrintButton_Click(object sender, EventArgs e)
         {
             MyPlot.Printing.Print(true);
         }
 
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void LoadFileButton_Click(object sender, EventArgs e)
         {
             Load_Save_File loadFiles = new Load_Save_File();
             
@@ -1680,7 +1680,7 @@ namespace Expom_utility_2014
             }
         }
 
-        private void toolStripButton3_Click(object sender, EventArgs e)
+        private void SaveDataButton_Click(object sender, EventArgs e)
         {
             if (ExpoM_busy)
             {
@@ -1727,7 +1727,7 @@ namespace Expom_utility_2014
             }
         }
 
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void KMLexportButton_Click(object sender, EventArgs e)
         {
             if (ExpoM_busy)
             {
@@ -1763,7 +1763,7 @@ namespace Expom_utility_2014
             }
         }
 
-        private void toolStripButton2_Click(object sender, EventArgs e)
+        private void SettingsButton_Click(object sender, EventArgs e)
         {
             ApplicationSettingsWindow appSettingsForm = new ApplicationSettingsWindow();
             appSettingsForm.mw = this;
@@ -1771,7 +1771,7 @@ namespace Expom_utility_2014
             appSettingsForm.ShowDialog();    
         }
 
-        private void toolStripButton6_Click(object sender, EventArgs e)
+        private void FieldMonButton_Click(object sender, EventArgs e)
         {
             if (!FieldstrengthMonitor.Visible)
             {                
@@ -1853,7 +1853,7 @@ namespace Expom_utility_2014
                         MyPlot.ChartAreas[0].AxisX.ScaleView.Zoom(X_zoomv_new_min, X_zoomv_new_max);
                         MyPlot.ChartAreas[0].AxisX.ScrollBar.Enabled = false;
                     }
-                    else zoom_in_StripButton_Click(sender, e);
+                    else zoom_in_button_Click(sender, e);
                     break;
 
                 case Keys.Down: // zoom out
@@ -1922,7 +1922,7 @@ namespace Expom_utility_2014
                     "Warning", MessageBoxButtons.YesNo);
 
                 if (result == DialogResult.Yes)
-                    toolStripButton3_Click(sender, e);
+                    SaveDataButton_Click(sender, e);
             }
 
 
@@ -1930,7 +1930,7 @@ namespace Expom_utility_2014
             Application.Exit();
         }
 
-        private void pictureBox1_Click(object sender, MouseEventArgs e)
+        private void LogoBox_Click(object sender, MouseEventArgs e)
         {
             AboutForm aboutform = new AboutForm();
             aboutform.ShowDialog();
@@ -1966,7 +1966,7 @@ namespace Expom_utility_2014
             AppSettings.SaveToFile();
         }
 
-        private void RAWdumpToolMenuItem_Click(object sender, EventArgs e)
+        private void DumpRAWMenuItem_Click(object sender, EventArgs e)
         {
             DumpRaw();
         }
@@ -2397,7 +2397,7 @@ namespace Expom_utility_2014
             this.DumpRAWMenuItem.Name = "DumpRAWMenuItem";
             this.DumpRAWMenuItem.Size = new System.Drawing.Size(255, 22);
             this.DumpRAWMenuItem.Text = "Dump RAW data";
-            this.DumpRAWMenuItem.Click += new System.EventHandler(this.RAWdumpToolMenuItem_Click);
+            this.DumpRAWMenuItem.Click += new System.EventHandler(this.DumpRAWMenuItem_Click);
             // 
             // helpToolStripMenuItem
             // 
@@ -2779,7 +2779,7 @@ namespace Expom_utility_2014
             this.LoadFileButton.Size = new System.Drawing.Size(80, 70);
             this.LoadFileButton.Text = "Open file...";
             this.LoadFileButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.LoadFileButton.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.LoadFileButton.Click += new System.EventHandler(this.LoadFileButton_Click);
             // 
             // SaveDataButton
             // 
@@ -2793,7 +2793,7 @@ namespace Expom_utility_2014
             this.SaveDataButton.Size = new System.Drawing.Size(80, 70);
             this.SaveDataButton.Text = "Save data";
             this.SaveDataButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.SaveDataButton.Click += new System.EventHandler(this.toolStripButton3_Click);
+            this.SaveDataButton.Click += new System.EventHandler(this.SaveDataButton_Click);
             // 
             // KMLexportButton
             // 
@@ -2807,7 +2807,7 @@ namespace Expom_utility_2014
             this.KMLexportButton.Size = new System.Drawing.Size(80, 70);
             this.KMLexportButton.Text = "GPS export";
             this.KMLexportButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.KMLexportButton.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.KMLexportButton.Click += new System.EventHandler(this.KMLexportButton_Click);
             // 
             // toolStripSeparator1
             // 
@@ -2840,7 +2840,7 @@ namespace Expom_utility_2014
             this.PrintButton.Size = new System.Drawing.Size(80, 70);
             this.PrintButton.Text = "Print chart...";
             this.PrintButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.PrintButton.Click += new System.EventHandler(this.toolStripButton5_Click);
+            this.PrintButton.Click += new System.EventHandler(this.PrintButton_Click);
             // 
             // SettingsButton
             // 
@@ -2853,7 +2853,7 @@ namespace Expom_utility_2014
             this.SettingsButton.Size = new System.Drawing.Size(80, 70);
             this.SettingsButton.Text = "Settings";
             this.SettingsButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.SettingsButton.Click += new System.EventHandler(this.toolStripButton2_Click);
+            this.SettingsButton.Click += new System.EventHandler(this.SettingsButton_Click);
             // 
             // FieldMonButton
             // 
@@ -2869,7 +2869,7 @@ namespace Expom_utility_2014
             this.FieldMonButton.Text = "Field Monitor";
             this.FieldMonButton.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.FieldMonButton.ToolTipText = "Field Monitor";
-            this.FieldMonButton.Click += new System.EventHandler(this.toolStripButton6_Click);
+            this.FieldMonButton.Click += new System.EventHandler(this.FieldMonButton_Click);
             // 
             // toolStripSeparator2
             // 
@@ -3185,7 +3185,7 @@ namespace Expom_utility_2014
             this.LogoBox.Size = new System.Drawing.Size(155, 91);
             this.LogoBox.TabIndex = 46;
             this.LogoBox.TabStop = false;
-            this.LogoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_Click);
+            this.LogoBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.LogoBox_Click);
             // 
             // pictureBox3
             // 
@@ -3242,7 +3242,7 @@ namespace Expom_utility_2014
             this.zoom_in_button.Text = "Zoom In";
             this.zoom_in_button.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.zoom_in_button.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.zoom_in_button.Click += new System.EventHandler(this.zoom_in_StripButton_Click);
+            this.zoom_in_button.Click += new System.EventHandler(this.zoom_in_button_Click);
             // 
             // zoom_out_button
             // 
@@ -3472,7 +3472,7 @@ namespace Expom_utility_2014
             this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
             this.Text = "ExpoM RF Utility";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainWindowClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainWindowForm_Load);
             this.Resize += new System.EventHandler(this.WindowResized);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

@@ -79,7 +79,7 @@ namespace Expom.Tests
                 {
                     Ui.Field<CheckBox>(w, "XLSXcheckBox").Checked = false;
                     Ui.Field<CheckBox>(w, "CSVcheckBox").Checked = true;
-                    Ui.Field<CheckBox>(w, "IgnoreIanncurateCheckBox").Checked = true;
+                    Ui.Field<CheckBox>(w, "IgnoreInaccurateCheckBox").Checked = true;
                     Scroll(w, "ThresholdSlider", 40);
                     Scroll(w, "BarSizeSlider", 20);
                     Scroll(w, "BarScaleSlider", 40);
