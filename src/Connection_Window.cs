@@ -62,11 +62,9 @@ namespace Expom_utility_2014
                 // This port object is only configured and opened later, in CONNECTbutton_Click.
                 _serialPort = new SerialPort();                         // Create serial port instance
                 // Look for available ports and put these in combo-box
-                string s;											    // Temporary string
                 foreach (string str in SerialPort.GetPortNames())
                 {													    // Step through all available ports and add them to the list in the combo selection box
-                    s = (string)str;
-                    comports.Add(s);
+                    comports.Add(str);
                 }
                 comports.Sort();										// Sort list of available ports
                 //===============================
@@ -115,11 +113,9 @@ namespace Expom_utility_2014
                 _serialPort = new SerialPort();							// Create new serial port for the next device
             }
             comports.Clear();
-            string s;											    // Temporary string
             foreach (string str in SerialPort.GetPortNames())
             {													    // Step through all available ports and add them to the list in the combo selection box
-                s = (string)str;
-                comports.Add(s);
+                comports.Add(str);
             }
             comports.Sort();										// Sort list of available ports
             // Refresh ComboBox:
@@ -187,7 +183,7 @@ namespace Expom_utility_2014
                 // If nothing is selected, SelectedValue is null, and this throws outside the try
                 // below.
                 _serialPort.PortName = DropdownCOM.SelectedValue.ToString();
-                _serialPort.BaudRate = Convert.ToInt32(512000);
+                _serialPort.BaudRate = 512000;
                 _serialPort.Parity = Parity.None;
                 _serialPort.DataBits = 8;
                 _serialPort.StopBits = StopBits.One;
@@ -243,7 +239,7 @@ namespace Expom_utility_2014
                         putSerialByte('p');                             // Try it again..... make sure we are connected after all.
                         // The ID is a single byte from 0 to 255. An ID of 0 cannot be told apart
                         // from "not connected".
-                        ExpomConnected = Convert.ToInt32(_serialPort.ReadByte());
+                        ExpomConnected = _serialPort.ReadByte();
                         break;
                     }
                     else if (rxString == "Expom is disconnected.")
@@ -430,7 +426,7 @@ namespace Expom_utility_2014
             // The count arrives as 4 bytes, least significant first. For example, 0x10 0x02 0x00
             // 0x00 gives 16 + 2·256 = 528, which is shown as 3168 samples. A top byte of 128 or
             // more, or the ×6, can wrap the int negative because the arithmetic is unchecked.
-            Thread.Sleep(10); int NoOfsamp = ((ushort)_serialPort.ReadByte()); Thread.Sleep(10);
+            Thread.Sleep(10); int NoOfsamp = _serialPort.ReadByte(); Thread.Sleep(10);
             NoOfsamp += _serialPort.ReadByte() * 256; Thread.Sleep(10);
             NoOfsamp += _serialPort.ReadByte() * 256 * 256; Thread.Sleep(10);
             NoOfsamp += _serialPort.ReadByte() * 256 * 256 * 256;
@@ -476,12 +472,11 @@ namespace Expom_utility_2014
             putSerialByte('L');
             Thread.Sleep(10);
             // The device answers 'L' with one byte, where 1 means ON.
-            int[] rx = new int[1];
-            rx[0] = _serialPort.ReadByte();
+            int rx = _serialPort.ReadByte();
             // A second 'L' is sent after the status byte has been read, and its reply, if any, is
             // not read here.
             putSerialByte('L');
-            if (rx[0] == 1)
+            if (rx == 1)
             {
                 return "ON";
             }
@@ -516,11 +511,9 @@ namespace Expom_utility_2014
                 _serialPort = new SerialPort();							// Create new serial port for the next device
                 //------------------------------------------------------------------
                 comports.Clear();
-                string s;											    // Temporary string
                 foreach (string str in SerialPort.GetPortNames())
                 {													    // Step through all available ports and add them to the list in the combo selection box
-                    s = (string)str;
-                    comports.Add(s);
+                    comports.Add(str);
                 }
                 comports.Sort();										// Sort list of available ports
                 //=======

@@ -290,7 +290,7 @@ namespace Expom_utility_2014
                     temp = _serialPort.ReadByte(); if (temp!=(0x2D)) data.samples[samplesRecorded].ODwarning = '!'; else data.samples[samplesRecorded].ODwarning = ' ';
 
                     // measurement time
-                    temp = _serialPort.ReadByte(); temp = (temp & 0x0F) + 10 * ((temp & 0x30) >> 4); // day
+                    int day = _serialPort.ReadByte(); day = (day & 0x0F) + 10 * ((day & 0x30) >> 4); // day
                     // Month is BCD: units in the low nibble, tens in bit 4. For example, 0x12
                     // becomes 2 + 10*1 = 12.
                     int month = _serialPort.ReadByte(); month = (month & 0x0F) + 10 * ((month & 0x10) >> 4); // month
@@ -309,10 +309,10 @@ namespace Expom_utility_2014
                     // length), or the year is before 2010, the timestamp is set to 1 Jan 2000. This
                     // stops one corrupt sample from aborting the whole download with a DateTime
                     // constructor exception.
-                    if ((year < 2010) || (month > 12) || (month <= 0) || (temp <= 0 || temp > DateTime.DaysInMonth(year, month)) || (hours > 23) || (minutes > 59) || (secs > 59))
+                    if ((year < 2010) || (month > 12) || (month <= 0) || (day <= 0 || day > DateTime.DaysInMonth(year, month)) || (hours > 23) || (minutes > 59) || (secs > 59))
                         data.samples[samplesRecorded].dateTime = new DateTime(2000, 1, 1, 0, 0, 0, new System.Globalization.GregorianCalendar());
                     else
-                        data.samples[samplesRecorded].dateTime = new DateTime(year, month, temp, hours, minutes, secs, new System.Globalization.GregorianCalendar());
+                        data.samples[samplesRecorded].dateTime = new DateTime(year, month, day, hours, minutes, secs, new System.Globalization.GregorianCalendar());
 
                     // read GPS data
                     data.samples[samplesRecorded].GPS_Fixtype = (char)_serialPort.ReadByte();
@@ -478,7 +478,7 @@ namespace Expom_utility_2014
                     // The count is a 32-bit little-endian value. Byte k is weighted by 256^k, so
                     // bytes 0x10 0x27 0x00 0x00 give 10000 blocks. The 10 ms pauses give the
                     // device time to send each byte.
-                    int noOfBlocks = (UInt16)_serialPort.ReadByte(); Thread.Sleep(10);
+                    int noOfBlocks = _serialPort.ReadByte(); Thread.Sleep(10);
                     noOfBlocks += _serialPort.ReadByte() * 256; Thread.Sleep(10);
                     noOfBlocks += _serialPort.ReadByte() * 256 * 256; Thread.Sleep(10);
                     noOfBlocks += _serialPort.ReadByte() * 256 * 256 * 256;
@@ -700,8 +700,7 @@ namespace Expom_utility_2014
             }
             else
             {
-                string label_text = (string)obj;
-                MainInfoLabel.Text = label_text;
+                MainInfoLabel.Text = (string)obj;
             }
         }
         #endregion
@@ -716,7 +715,7 @@ namespace Expom_utility_2014
             // Converts the mouse pixel to an X axis value. The 0.1 and 0.84 factors match
             // InnerPlotPosition X = 10% and Width = 84%. For example, width 1000 and view 0..600
             // at e.X = 520 give (520 - 100) / 840 * 600 = 300.
-            double X_mouse = (double)(X_minimum + ((X_maximum - X_minimum) * (e.X - X_offset - MyPlot.ChartAreas[0].Position.X * 0.84) / ((double)MyPlot.Width * 0.84)));
+            double X_mouse = X_minimum + ((X_maximum - X_minimum) * (e.X - X_offset - MyPlot.ChartAreas[0].Position.X * 0.84) / (MyPlot.Width * 0.84));
 
             // update cursor location
             MyPlot.ChartAreas[0].CursorX.SetCursorPosition(X_mouse);
@@ -753,7 +752,7 @@ namespace Expom_utility_2014
                 dx_px += xold - e.X;
                 // Pixels are converted to axis units through the same 84% plot width. For example,
                 // a 20 px drag over an 840 px plot showing 600 points shifts the view by about 14.
-                double dx = (double)(X_maximum - X_minimum) * dx_px / (MyPlot.Width * 0.84);
+                double dx = (X_maximum - X_minimum) * dx_px / (MyPlot.Width * 0.84);
 
                 if (Math.Abs(dx_px) > 10)
                 {
@@ -791,30 +790,30 @@ namespace Expom_utility_2014
                     scale_factor = Math.Sign(e.Delta);
 
                 double X_offset = MyPlot.Width * 0.1;
-                double X_mouse = (double)(view_min + ((view_max - view_min) * (e.X - X_offset - MyPlot.ChartAreas[0].Position.X * 0.84) / ((double)MyPlot.Width * 0.84)));
+                double X_mouse = view_min + ((view_max - view_min) * (e.X - X_offset - MyPlot.ChartAreas[0].Position.X * 0.84) / (MyPlot.Width * 0.84));
 
                 // Zooming in stops once 100 or fewer points are visible.
                 if ((((view_max - view_min) <= 100) && (Math.Sign(scale_factor) > 0))) return;
 
                 // These fractions split the change around the cursor, so the point under the mouse
                 // stays roughly fixed.
-                double leftside_frac = (X_mouse - (double)(view_min)) / (double)(view_max - view_min);
-                double rightside_frac = ((double)(view_max) - X_mouse) / (double)(view_max - view_min);
+                double leftside_frac = (X_mouse - view_min) / (view_max - view_min);
+                double rightside_frac = (view_max - X_mouse) / (view_max - view_min);
 
                 // If one side would pass the data edge, that side is pinned and the whole change
                 // goes to the other side.
-                if (((double)view_min + scale_factor * leftside_frac <= X_minimum) && (view_max != X_maximum))
+                if ((view_min + scale_factor * leftside_frac <= X_minimum) && (view_max != X_maximum))
                 {
                     leftside_frac = 0;
                     rightside_frac = 1;
                 }
-                else if (((double)view_max - scale_factor * rightside_frac >= X_maximum) && (view_min != X_minimum))
+                else if ((view_max - scale_factor * rightside_frac >= X_maximum) && (view_min != X_minimum))
                 {
                     leftside_frac = 1;
                     rightside_frac = 0;
                 }
 
-                MyPlot.ChartAreas[0].AxisX.ScaleView.Zoom((double)(view_min + scale_factor * leftside_frac), (double)(view_max - scale_factor * rightside_frac));
+                MyPlot.ChartAreas[0].AxisX.ScaleView.Zoom(view_min + scale_factor * leftside_frac, view_max - scale_factor * rightside_frac);
                 // The scrollbar is hidden after each zoom. Navigation is by mouse, keys and date
                 // pickers.
                 MyPlot.ChartAreas[0].AxisX.ScrollBar.Enabled = false;
@@ -976,7 +975,7 @@ namespace Expom_utility_2014
             }
 
             for (int j = 0; j < numSamples; ++j)
-                average[j] = Math.Sqrt(average[j] / ((double)endSample - (double)startSample + 1));
+                average[j] = Math.Sqrt(average[j] / (endSample - startSample + 1));
             
             return average;
         }
@@ -1434,8 +1433,8 @@ namespace Expom_utility_2014
             // download loop stop at its next block.
             if (ExpoM_busy)
             {
-                DialogResult result1 = MessageBox.Show("Do you want to stop the download?", "Abort Download?", MessageBoxButtons.YesNo);
-                if (result1 == DialogResult.Yes)
+                DialogResult result = MessageBox.Show("Do you want to stop the download?", "Abort Download?", MessageBoxButtons.YesNo);
+                if (result == DialogResult.Yes)
                 {
                     ExpoM_busy = false;
                 }
@@ -1534,7 +1533,7 @@ namespace Expom_utility_2014
                     errm = "error code " + temp.errorcode.ToString();
                     break;
                 }
-                MessageBox.Show("An error occured reading the file:\n" + errm.ToString());
+                MessageBox.Show("An error occured reading the file:\n" + errm);
                 MainInfoLabel.Text = oldLabelText;
                 Cursor.Current = Cursors.Default;
                 return;
@@ -1658,22 +1657,22 @@ namespace Expom_utility_2014
 
                 // Maps the visible X range to sample indices. For example, 1000 samples on axis
                 // 0..1000 with view 200..500 give indices 200 and 499.
-                int X_minimum_zoomv_sample = (int)Math.Round((double)(data.NofSamples) * (X_minimum_zoomv) / (X_maximum - X_minimum));
-                int X_maximum_zoomv_sample = (int)Math.Round((double)(data.NofSamples) * (X_maximum_zoomv) / (X_maximum - X_minimum)) - 1;
+                int X_minimum_zoomv_sample = (int)Math.Round(data.NofSamples * X_minimum_zoomv / (X_maximum - X_minimum));
+                int X_maximum_zoomv_sample = (int)Math.Round(data.NofSamples * X_maximum_zoomv / (X_maximum - X_minimum)) - 1;
 
                 if (X_minimum_zoomv_sample < 0) X_minimum_zoomv_sample = 0;
                 if (X_maximum_zoomv_sample > (data.NofSamples - 1)) X_maximum_zoomv_sample = (data.NofSamples - 1);
 
                 // Pickers update only when the view moved by at least a minute. This keeps small
                 // pans from repeatedly firing the picker ValueChanged handlers.
-                TimeSpan treshold = TimeSpan.FromMinutes(1);
+                TimeSpan threshold = TimeSpan.FromMinutes(1);
 
                 try
                 {
-                    if ((StartDatePicker.Value - data.samples[X_minimum_zoomv_sample].dateTime).Duration() >= treshold.Duration())
+                    if ((StartDatePicker.Value - data.samples[X_minimum_zoomv_sample].dateTime).Duration() >= threshold.Duration())
                     StartTimePicker.Value = StartDatePicker.Value = data.samples[X_minimum_zoomv_sample].dateTime;
                 
-                    if ((StopDatePicker.Value - data.samples[X_maximum_zoomv_sample].dateTime).Duration() >= treshold.Duration())
+                    if ((StopDatePicker.Value - data.samples[X_maximum_zoomv_sample].dateTime).Duration() >= threshold.Duration())
                     StopTimePicker.Value = StopDatePicker.Value = data.samples[X_maximum_zoomv_sample].dateTime;
                 }
                 catch (Exception) { }
@@ -2019,7 +2018,7 @@ namespace Expom_utility_2014
             }
 
             // Zoom values are sample indices, matching the indexed X axis.
-            MyPlot.ChartAreas[0].AxisX.ScaleView.Zoom(Convert.ToDouble(i), Convert.ToDouble(k));
+            MyPlot.ChartAreas[0].AxisX.ScaleView.Zoom(i, k);
             MyPlot.ChartAreas[0].AxisX.ScrollBar.Enabled = false;
 
         }
