@@ -51,9 +51,9 @@ namespace Expom_utility_2014
             {
                 // Reading the existing file first means a missing settings.dat throws here and
                 // returns 1 before anything is written. SaveDefaultFile creates the file.
-                System.IO.StreamReader addressFile = new System.IO.StreamReader("settings.dat");
-                string tosearch = addressFile.ReadToEnd();
-                addressFile.Close();
+                System.IO.StreamReader inFile = new System.IO.StreamReader("settings.dat");
+                inFile.ReadToEnd();
+                inFile.Close();
                 System.IO.StreamWriter outFile = new System.IO.StreamWriter("settings.dat");
                 for (int i = 0; i < channels_r.Length; i++)
                 {
@@ -148,40 +148,40 @@ namespace Expom_utility_2014
         /// </summary>
         public void SaveDefaultFile()
         {
-                ApplicationSettings SPicker = new ApplicationSettings();
-                SPicker.initColors_default();
-                SPicker.initBandNames_default();
+                ApplicationSettings defaults = new ApplicationSettings();
+                defaults.initColors_default();
+                defaults.initBandNames_default();
                                 
                 System.IO.StreamWriter outFile = new System.IO.StreamWriter("settings.dat");
 
                 for (int i = 0; i < channels_r.Length; i++)
                 {
-                    outFile.Write((char)SPicker.channels_r[i]);
-                    outFile.Write((char)SPicker.channels_g[i]);
-                    outFile.Write((char)SPicker.channels_b[i]);
+                    outFile.Write((char)defaults.channels_r[i]);
+                    outFile.Write((char)defaults.channels_g[i]);
+                    outFile.Write((char)defaults.channels_b[i]);
                 }
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[0]);
+                outFile.Write(defaults.channelnames[0]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[1]);
+                outFile.Write(defaults.channelnames[1]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[8]);
+                outFile.Write(defaults.channelnames[8]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[11]);
+                outFile.Write(defaults.channelnames[11]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[14]);
+                outFile.Write(defaults.channelnames[14]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channelnames[15]);
+                outFile.Write(defaults.channelnames[15]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channeltitles[0]);
+                outFile.Write(defaults.channeltitles[0]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channeltitles[1]);
+                outFile.Write(defaults.channeltitles[1]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channeltitles[2]);
+                outFile.Write(defaults.channeltitles[2]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channeltitles[3]);
+                outFile.Write(defaults.channeltitles[3]);
                 outFile.Write("\t");
-                outFile.Write(SPicker.channeltitles[4]);
+                outFile.Write(defaults.channeltitles[4]);
                 outFile.Write("\t");
                 outFile.Write("1"); // Save to XLSX
                 outFile.Write("\t");

@@ -456,19 +456,19 @@ namespace Expom_utility_2014
                 {
                     // Add the Spreadsheets
                     ExcelWorkbook theWorkbook = excelPackage.Workbook;
-                    ExcelWorksheet TestSheet = theWorkbook.Worksheets.Add("ExpoM RF Measurement");
+                    ExcelWorksheet MeasurementSheet = theWorkbook.Worksheets.Add("ExpoM RF Measurement");
 
                     #region Putting Data into Excel
 
                     //Output the header
-                    TestSheet.Cells["A1"].Value = "DeviceID";
-                    TestSheet.Cells["B1"].Value = dat.deviceID;
-                    TestSheet.Cells[2, 1].Value = "Date and Time";
-                    TestSheet.Cells[2, 2].Value = "Sequence number";
-                    TestSheet.Cells["A1:B1"].Style.Fill.PatternType = ExcelFillStyle.Solid;
-                    TestSheet.Cells["A1:B1"].Style.Fill.BackgroundColor.SetColor(Color.FromArgb(250, 250, 250));
+                    MeasurementSheet.Cells["A1"].Value = "DeviceID";
+                    MeasurementSheet.Cells["B1"].Value = dat.deviceID;
+                    MeasurementSheet.Cells[2, 1].Value = "Date and Time";
+                    MeasurementSheet.Cells[2, 2].Value = "Sequence number";
+                    MeasurementSheet.Cells["A1:B1"].Style.Fill.PatternType = ExcelFillStyle.Solid;
+                    MeasurementSheet.Cells["A1:B1"].Style.Fill.BackgroundColor.SetColor(Color.FromArgb(250, 250, 250));
 
-                    var cells = TestSheet.Cells["A2:AD2"];
+                    var cells = MeasurementSheet.Cells["A2:AD2"];
                     cells.Style.Fill.PatternType = ExcelFillStyle.Solid;
                     cells.Style.Fill.BackgroundColor.SetColor(Color.LightGray);
                     cells.Style.Border.Left.Style = ExcelBorderStyle.Thin;
@@ -480,70 +480,70 @@ namespace Expom_utility_2014
                     for (int ind = 0; ind < settings.channelnames.Length - 2; ind++)
                     {
                         if (ind == 2 || ind == 3)
-                            TestSheet.Cells[2, ind + 3].Value = settings.channeltitles[0] + " ";
+                            MeasurementSheet.Cells[2, ind + 3].Value = settings.channeltitles[0] + " ";
                         if (ind == 4 || ind == 5)
-                            TestSheet.Cells[2, ind + 3].Value = settings.channeltitles[1] + " ";
+                            MeasurementSheet.Cells[2, ind + 3].Value = settings.channeltitles[1] + " ";
                         if (ind == 6 || ind == 7)
-                            TestSheet.Cells[2, ind + 3].Value = settings.channeltitles[2] + " ";
+                            MeasurementSheet.Cells[2, ind + 3].Value = settings.channeltitles[2] + " ";
                         if (ind == 9 || ind == 10)
-                            TestSheet.Cells[2, ind + 3].Value = settings.channeltitles[3] + " ";
+                            MeasurementSheet.Cells[2, ind + 3].Value = settings.channeltitles[3] + " ";
                         if (ind == 12 || ind == 13)
-                            TestSheet.Cells[2, ind + 3].Value = settings.channeltitles[4] + " ";
-                        TestSheet.Cells[2, ind + 3].Value += settings.channelnames[ind];
+                            MeasurementSheet.Cells[2, ind + 3].Value = settings.channeltitles[4] + " ";
+                        MeasurementSheet.Cells[2, ind + 3].Value += settings.channelnames[ind];
                     }
 
                     // Starting at Length + 1 makes "Total" land in the column after the last named
                     // channel, so the rest of the header follows the fixed data columns only when
                     // channelnames has 18 entries.
                     int count = settings.channelnames.Length + 1;
-                    TestSheet.Cells[2, count++].Value = "Total";
-                    TestSheet.Cells[2, count++].Value = "Overload";
-                    TestSheet.Cells[2, count++].Value = "GPS Fix";
-                    TestSheet.Cells[2, count++].Value = "GPS Lat";
-                    TestSheet.Cells[2, count++].Value = "GPS Lon";
-                    TestSheet.Cells[2, count++].Value = "GPS Altitude";
-                    TestSheet.Cells[2, count++].Value = "GPS HDOP";
-                    TestSheet.Cells[2, count++].Value = "GPS# Satellites";
-                    TestSheet.Cells[2, count++].Value = "GPS Speed";
-                    TestSheet.Cells[2, count++].Value = "Marker";
-                    TestSheet.Cells[2, count++].Value = "Battery charge %";
-                    TestSheet.Cells[2, count++].Value = "USB cable";
+                    MeasurementSheet.Cells[2, count++].Value = "Total";
+                    MeasurementSheet.Cells[2, count++].Value = "Overload";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS Fix";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS Lat";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS Lon";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS Altitude";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS HDOP";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS# Satellites";
+                    MeasurementSheet.Cells[2, count++].Value = "GPS Speed";
+                    MeasurementSheet.Cells[2, count++].Value = "Marker";
+                    MeasurementSheet.Cells[2, count++].Value = "Battery charge %";
+                    MeasurementSheet.Cells[2, count++].Value = "USB cable";
 
                     for (int sampleNr = 0; sampleNr < dat.NofSamples; sampleNr++)
                     {
                         var sample = dat.getSample(sampleNr);
 
-                        TestSheet.Cells[sampleNr + 3, 1].Value = sample.dateTime;
-                        TestSheet.Cells[sampleNr + 3, 2].Value = dat.samples[sampleNr].sequenceNumber;
+                        MeasurementSheet.Cells[sampleNr + 3, 1].Value = sample.dateTime;
+                        MeasurementSheet.Cells[sampleNr + 3, 2].Value = dat.samples[sampleNr].sequenceNumber;
                         for (int i = 0; i < dat.samples[sampleNr].sample_CalibratedValues.Length; i++)
-                            TestSheet.Cells[sampleNr + 3, 3 + i].Value = dat.samples[sampleNr].sample_CalibratedValues[i];
+                            MeasurementSheet.Cells[sampleNr + 3, 3 + i].Value = dat.samples[sampleNr].sample_CalibratedValues[i];
 
                         //Overloading flag
                         if (dat.samples[sampleNr].sample_CalibratedValues[16] > 5)
                             dat.samples[sampleNr].ODwarning = '!';
-                        TestSheet.Cells[sampleNr + 3, 20].Value = dat.samples[sampleNr].ODwarning;
+                        MeasurementSheet.Cells[sampleNr + 3, 20].Value = dat.samples[sampleNr].ODwarning;
                         //GPS data
-                        TestSheet.Cells[sampleNr + 3, 21].Value = dat.samples[sampleNr].GPS_Fixtype.ToString();
-                        TestSheet.Cells[sampleNr + 3, 22].Value = new String((char[])dat.samples[sampleNr].GPS_Lat);
-                        TestSheet.Cells[sampleNr + 3, 23].Value = new String((char[])dat.samples[sampleNr].GPS_Lon);
-                        TestSheet.Cells[sampleNr + 3, 24].Value = new String((char[])dat.samples[sampleNr].GPS_Alt);
-                        TestSheet.Cells[sampleNr + 3, 25].Value = new String((char[])dat.samples[sampleNr].GPS_HDOP);
-                        TestSheet.Cells[sampleNr + 3, 26].Value = new String((char[])dat.samples[sampleNr].GPS_Nsat);
-                        TestSheet.Cells[sampleNr + 3, 27].Value = new String((char[])dat.samples[sampleNr].GPS_Speed);
+                        MeasurementSheet.Cells[sampleNr + 3, 21].Value = dat.samples[sampleNr].GPS_Fixtype.ToString();
+                        MeasurementSheet.Cells[sampleNr + 3, 22].Value = new String(dat.samples[sampleNr].GPS_Lat);
+                        MeasurementSheet.Cells[sampleNr + 3, 23].Value = new String(dat.samples[sampleNr].GPS_Lon);
+                        MeasurementSheet.Cells[sampleNr + 3, 24].Value = new String(dat.samples[sampleNr].GPS_Alt);
+                        MeasurementSheet.Cells[sampleNr + 3, 25].Value = new String(dat.samples[sampleNr].GPS_HDOP);
+                        MeasurementSheet.Cells[sampleNr + 3, 26].Value = new String(dat.samples[sampleNr].GPS_Nsat);
+                        MeasurementSheet.Cells[sampleNr + 3, 27].Value = new String(dat.samples[sampleNr].GPS_Speed);
 
                         if (dat.samples[sampleNr].MarkerFlag == 0)
-                            TestSheet.Cells[sampleNr + 3, 28].Value = "";
-                        else TestSheet.Cells[sampleNr + 3, 28].Value = dat.samples[sampleNr].MarkerFlag;
+                            MeasurementSheet.Cells[sampleNr + 3, 28].Value = "";
+                        else MeasurementSheet.Cells[sampleNr + 3, 28].Value = dat.samples[sampleNr].MarkerFlag;
 
                         //bat SoC + USB connected flag
-                        TestSheet.Cells[sampleNr + 3, 29].Value = ((dat.samples[sampleNr].Bat_SOC & 127) * 0.01);
+                        MeasurementSheet.Cells[sampleNr + 3, 29].Value = ((dat.samples[sampleNr].Bat_SOC & 127) * 0.01);
                         if ((dat.samples[sampleNr].Bat_SOC & 128) != 0)
                         {
-                            TestSheet.Cells[sampleNr + 3, 30].Value = "yes";
+                            MeasurementSheet.Cells[sampleNr + 3, 30].Value = "yes";
                         }
                         else
                         {
-                            TestSheet.Cells[sampleNr + 3, 30].Value = "no";
+                            MeasurementSheet.Cells[sampleNr + 3, 30].Value = "no";
                         }
                     }
                     #endregion
@@ -553,12 +553,12 @@ namespace Expom_utility_2014
                     // here after the dialog has already been confirmed.
                     for (int ind = 0; ind < dat.samples[0].sample_CalibratedValues.Length; ind++)
                     {
-                        TestSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Fill.PatternType = ExcelFillStyle.Solid;
-                        TestSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Fill.BackgroundColor.SetColor(settings.getColor(ind));
+                        MeasurementSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Fill.PatternType = ExcelFillStyle.Solid;
+                        MeasurementSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Fill.BackgroundColor.SetColor(settings.getColor(ind));
                         // A font switch to white keeps the numbers readable on dark band colours.
                         if (settings.getColor(ind).GetBrightness() < 0.4)
                         {
-                            TestSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Font.Color.SetColor(Color.White);
+                            MeasurementSheet.Cells[2, ind + 3, dat.NofSamples + 2, ind + 3].Style.Font.Color.SetColor(Color.White);
                         }
                     }
                     #endregion
@@ -567,12 +567,12 @@ namespace Expom_utility_2014
                     // Autofit columns for all cells
 
                     for (int i = 1; i <= 30; i++)
-                        TestSheet.Column(i).AutoFit();
+                        MeasurementSheet.Column(i).AutoFit();
 
                     //Datetime
-                    TestSheet.Cells[2, 1, dat.NofSamples + 2, 1].Style.Numberformat.Format = "dd/MM/yyyy HH:mm:ss";
+                    MeasurementSheet.Cells[2, 1, dat.NofSamples + 2, 1].Style.Numberformat.Format = "dd/MM/yyyy HH:mm:ss";
                     //SoC
-                    TestSheet.Cells[2, 29, dat.NofSamples + 2, 29].Style.Numberformat.Format = "0 %";
+                    MeasurementSheet.Cells[2, 29, dat.NofSamples + 2, 29].Style.Numberformat.Format = "0 %";
 
                     #endregion
                     Byte[] buffer = excelPackage.GetAsByteArray();
@@ -585,7 +585,6 @@ namespace Expom_utility_2014
         // Save Data as .csv
         public int SaveMeasurement(ExpomMeasurementData dat, Boolean RAW, Boolean CALIB)
         {
-            double caltmp;
             if (!RAW && !CALIB)
                 return 0;
             // Save measurement file
@@ -649,8 +648,7 @@ namespace Expom_utility_2014
                         writer.Write('\t');
                         foreach (var channelValue in dat.samples[s].sample_CalibratedValues)
                         {
-                            caltmp = channelValue;
-                            writer.Write(String.Format("{0:0.0000}", caltmp));
+                            writer.Write(String.Format("{0:0.0000}", channelValue));
                             writer.Write('\t');
                         }
                         if (dat.samples[s].sample_CalibratedValues[16] > 5)
@@ -660,23 +658,17 @@ namespace Expom_utility_2014
                         writer.Write('\t');
                         writer.Write(dat.samples[s].GPS_Fixtype.ToString());
                         writer.Write('\t');
-                        String stringout = new String((char[])dat.samples[s].GPS_Lat);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Lat));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Lon);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Lon));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Alt);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Alt));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_HDOP);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_HDOP));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Nsat);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Nsat));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Speed);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Speed));
 
                         writer.Write('\t');
 
@@ -727,31 +719,24 @@ namespace Expom_utility_2014
 
                         foreach (var channelValue in dat.samples[s].sample_RawValues)
                         {
-                            caltmp = channelValue;
                             // "{0000}" is a format item for argument 0, so the value is written
                             // with its default formatting and no zero padding.
-                            writer.Write(String.Format("{0000}", caltmp));
+                            writer.Write(String.Format("{0000}", channelValue));
                             writer.Write('\t');
                         }
                         writer.Write(dat.samples[s].GPS_Fixtype.ToString());
                         writer.Write('\t');
-                        String stringout = new String((char[])dat.samples[s].GPS_Lat);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Lat));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Lon);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Lon));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Alt);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Alt));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_HDOP);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_HDOP));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Nsat);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Nsat));
                         writer.Write('\t');
-                        stringout = new String((char[])dat.samples[s].GPS_Speed);
-                        writer.Write(stringout);
+                        writer.Write(new String(dat.samples[s].GPS_Speed));
 
                         writer.Write('\t');
 
@@ -795,7 +780,7 @@ namespace Expom_utility_2014
             settings.init_fromFile();
             // HDOPmax grows as the threshold falls: a threshold of 0 gives 1000 and 9.9 gives 10.
             // A sample is only drawn when its HDOP is below this limit.
-            double HDOPmax = (double)100 / (settings.GPSthreshold + 0.1);
+            double HDOPmax = 100 / (settings.GPSthreshold + 0.1);
             // 1000 and 1000000 act as sentinel values: they are far above any HDOPmax the formula
             // can give, so unreadable HDOP text always marks the sample as unusable.
             double hdop = 1000;
@@ -866,22 +851,22 @@ namespace Expom_utility_2014
 
                 ApplicationSettings setting = new ApplicationSettings();
                 setting.init_fromFile();
-                String test = "";
+                String channelName = "";
                 for (int i = 0; i < (setting.channelnames.Length - 1); i++)
                 {
-                    test = "";
+                    channelName = "";
                     if (i == 2 || i == 3)
-                        test = setting.channeltitles[0] + " ";
+                        channelName = setting.channeltitles[0] + " ";
                     if (i == 4 || i == 5)
-                        test = setting.channeltitles[1] + " ";
+                        channelName = setting.channeltitles[1] + " ";
                     if (i == 6 || i == 7)
-                        test = setting.channeltitles[2] + " ";
+                        channelName = setting.channeltitles[2] + " ";
                     if (i == 9 || i == 10)
-                        test = setting.channeltitles[3] + " ";
+                        channelName = setting.channeltitles[3] + " ";
                     if (i == 12 || i == 13)
-                        test = setting.channeltitles[4] + " ";
-                    test += setting.channelnames[i];
-                    ChannelNames.Add(test);
+                        channelName = setting.channeltitles[4] + " ";
+                    channelName += setting.channelnames[i];
+                    ChannelNames.Add(channelName);
                 }
 
                 // InitialDirectory is normally empty and FileName already holds the full path
